@@ -1,0 +1,42 @@
+using System;
+using System.Windows.Forms;
+using System.Management;
+using Microsoft.VisualBasic;
+using PdfSharp.Pdf;
+using MigraDoc.DocumentObjectModel;
+using MigraDoc.DocumentObjectModel.Tables;
+using MigraDoc.Rendering;
+using NAudio.Wave;
+
+
+namespace Combinet_Programmer
+{
+    internal class WaveInHelper
+    {
+        /// <summary>
+        /// Any nonzero result code throws, with the code as the message.
+        /// </summary>
+        public static void Try(int err)
+        {
+            if (err != 0)
+                throw new Exception(err.ToString());
+        }
+    }
+
+
+
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            // Must run before the first window is created, or it throws.
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new MainForm());
+        }
+    }
+}
