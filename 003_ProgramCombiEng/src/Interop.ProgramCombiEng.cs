@@ -10,7 +10,7 @@ namespace ProgramCombiEng
     /// The connection point and helper list are created on the first add and released when the last
     /// helper is removed.
     /// </summary>
-    internal sealed class __clsPanelEng_EventProvider : __clsPanelEng_Event, IDisposable
+    internal sealed partial class __clsPanelEng_EventProvider : __clsPanelEng_Event, IDisposable
     {
         public  __clsPanelEng_EventProvider(object RCW)
         {

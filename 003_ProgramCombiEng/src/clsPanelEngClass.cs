@@ -18,5 +18,9 @@ namespace ProgramCombiEng
         public virtual extern void Hide();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60030002)]
         public virtual extern void Show();
+        public virtual extern event __clsPanelEng_OnHideEventHandler OnHide;
+        public virtual extern event __clsPanelEng_OnShowEventHandler OnShow;
+        public virtual extern event __clsPanelEng_OnCloseAppEventHandler OnCloseApp;
+        public virtual extern event __clsPanelEng_OnDebugEventHandler OnDebug;
     }
 }

@@ -21,5 +21,13 @@ namespace ProgramCombi {
         [DispId(1610809346)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Show();
+        
+        public virtual extern event __clsPanel_OnHideEventHandler OnHide;
+        
+        public virtual extern event __clsPanel_OnShowEventHandler OnShow;
+        
+        public virtual extern event __clsPanel_OnCloseAppEventHandler OnCloseApp;
+        
+        public virtual extern event __clsPanel_OnDebugEventHandler OnDebug;
     }
 }

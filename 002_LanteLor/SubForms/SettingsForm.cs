@@ -4,9 +4,8 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using Multivox_Programmer.Classi;
 
-namespace Multivox_Programmer
+namespace LanteLor.SubForms
 {
 	/// <summary>
 	/// Dialog for choosing the serial port number, 1 to 250, either by hand or by automatic search.

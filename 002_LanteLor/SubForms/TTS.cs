@@ -12,11 +12,10 @@ using System.Net;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography;
 using LanteLor;
-using Multivox_Programmer.Classi;
 using NAudio.Wave;
 
 
-namespace Multivox_Programmer
+namespace LanteLor.SubForms
 {
     public class TTS : System.Windows.Forms.Form
     {

@@ -2,9 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Multivox_Programmer.Classi;
 
-namespace Multivox_Programmer
+namespace LanteLor.SubForms
 {
 	/// <summary>
 	/// About window showing the caption, software version, logo and contact details. The visible
