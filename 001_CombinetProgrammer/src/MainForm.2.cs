@@ -12,11 +12,11 @@ using System.Net.Sockets;
 
 using System.Drawing.Printing;
 using NAudio.Wave;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.Rendering;
-using MigraDoc.DocumentObjectModel.Tables;
-using PdfSharp.Drawing;
-using PdfSharp.Pdf;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.Rendering;
+using MigraDocCore.DocumentObjectModel.Tables;
+using PdfSharpCore.Drawing;
+using PdfSharpCore.Pdf;
 
 namespace Combinet_Programmer
 {

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Collections;
 using Microsoft.Win32;
-using Combivox;
 using LanteLor;
 using Combinet_Programmer.Classi;
 using Combinet_Programmer.Properties;
@@ -33,7 +32,7 @@ namespace Combinet_Programmer
 			// 
 			// Crea o recupera la cartella User
 			// 
-		    UserDir = string.Format("{0}\\User", Globali.Programmazione_Path);
+		    UserDir = Path.Combine(Globali.Programmazione_Path, "User");
 			
 			// The User folder is created only on first run. Only then are files seeded from the
 			// User folder next to the executable, so files already in the data folder are never
@@ -43,7 +42,7 @@ namespace Combinet_Programmer
 			{
 				newDir.Create();
                 // Copio i file che ci sono sotto la cartella accanto all'eseguibile
-                DirectoryInfo LocalUserDir = new DirectoryInfo(string.Format("{0}\\User", ApplicationStartup));
+                DirectoryInfo LocalUserDir = new DirectoryInfo(Path.Combine(ApplicationStartup, "User"));
                 if (LocalUserDir.Exists)
                 {
                     FileInfo[] files = LocalUserDir.GetFiles("*.*");

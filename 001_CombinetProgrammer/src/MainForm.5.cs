@@ -4,8 +4,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
 using Combinet_Programmer.Classi;
 using LanteLor;
 using NAudio.Wave;
@@ -178,7 +178,7 @@ namespace Combinet_Programmer
                     string id = form.Filename;
                     // The chosen id maps directly to "<id>.cbt" in the user folder. The same path
                     // is reused by later saves while the id is unchanged.
-                    file_prog = string.Format("{0}\\{1}.cbt", this.UserDir, id);
+                    file_prog = Path.Combine(this.UserDir, id + ".cbt");
                     form.Dispose();
                     programmer.IntDeviceVersion = 0;
                     this.StatusLabelDevice.Visible = false;
@@ -443,7 +443,7 @@ namespace Combinet_Programmer
                 DialogResult dr = MessageBox.Show(this.GetLabel("MsgSave"), MnuSave.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                 if (dr == DialogResult.Yes)
                 {
-                    file_prog = string.Format("{0}\\{1}.cbt", this.UserDir, TextBoxId.Text);
+                    file_prog = Path.Combine(this.UserDir, TextBoxId.Text + ".cbt");
                     if (File.Exists(file_prog))
                     {
                         dr = MessageBox.Show(this.GetLabel("MsgWarnDuplicate"), this.GetLabel("MsgWarning"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning);

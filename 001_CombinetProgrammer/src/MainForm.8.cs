@@ -551,8 +551,8 @@ namespace Combinet_Programmer {
 
             try
             {
-                string filename = string.Format("{0}\\Lang\\Speech\\", ApplicationStartup);
-                filename += string.Format("MessaggiTotali{0}_{1}.bin", filesuffix, lang);
+                string filename = Path.Combine(ApplicationStartup, "Lang", "Speech");
+                filename = Path.Combine(filename, string.Format("MessaggiTotali{0}_{1}.bin", filesuffix, lang));
                 if (false == File.Exists(filename))
                 {
                     // messageForm must be open here; it is set only while the speech dialog is

@@ -5,6 +5,7 @@ using System.Text;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
+using LanteLor;
 
 using Combinet_Programmer.Classi;
 using Combinet_Programmer.Properties;
@@ -16,8 +17,6 @@ namespace Combinet_Programmer
 	/// </summary>
 	public partial class MainForm : Form, LanteLor.IDeviceProgrammer
 	{
-		private bool bParamChanged = false;
-
 		/// <summary>
 		/// Raised by the programmer, usually off the UI thread; every form update goes through
 		/// Invoke. MessageBox calls are not marshalled and show from the calling thread.
@@ -428,7 +427,7 @@ namespace Combinet_Programmer
 		/// </summary>
 		private void LoadProfileSetting(int lang)
 		{
-			String fileProfileName = String.Format("{0}\\Lang\\GUI\\", ApplicationStartup);
+			String fileProfileName = Path.Combine(ApplicationStartup, "Lang", "GUI") + Path.DirectorySeparatorChar;
 
 			switch (lang)
 			{

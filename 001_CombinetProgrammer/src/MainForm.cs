@@ -2,10 +2,10 @@ using System;
 using System.Windows.Forms;
 using System.Management;
 using Microsoft.VisualBasic;
-using PdfSharp.Pdf;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
+using PdfSharpCore.Pdf;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
 using NAudio.Wave;
 
 

@@ -31,28 +31,28 @@ namespace Combinet_Programmer
         }
 
         /// <summary>
-        /// Compares only the string fields; the numeric settings are ignored. Indexes this instance
-        /// with the argument's lengths, so its arrays must be no shorter.
+        /// True when the string fields are equal; the numeric settings are ignored. Indexes this
+        /// instance with the argument's lengths, so its arrays must be no shorter.
         /// </summary>
         public bool Equals(clsTTS tts)
         {
             for (int i = 0; i < tts.outputDes.Length; i++)
             {
-                if (this.outputDes[i] == tts.outputDes[i])
+                if (this.outputDes[i] != tts.outputDes[i])
                     return false;
-                if (this.outputAtt[i] == tts.outputAtt[i])
+                if (this.outputAtt[i] != tts.outputAtt[i])
                     return false;
-                if (this.outputDis[i] == tts.outputDis[i])
+                if (this.outputDis[i] != tts.outputDis[i])
                     return false;
             }
 
             for (int i = 0; i < tts.input.Length; i++)
             {
-                if (this.input[i] == tts.input[i])
+                if (this.input[i] != tts.input[i])
                     return false;
             }
             
-            if (this.jammer == tts.jammer)
+            if (this.jammer != tts.jammer)
                 return false;
 
             return true;

@@ -422,10 +422,10 @@ namespace LanteLor.SubForms
 
             // Files live in Programmazione_Path\Audio\<id_user>\<NomeFile>.wav, and the folder is
             // checked before use.
-            string NomeDir = string.Format("{0}\\Audio\\{1}", Globali.Programmazione_Path, MainForm.id_user);
+            string NomeDir = Path.Combine(Globali.Programmazione_Path, "Audio", MainForm.id_user);
             Globali.Check_Path(NomeDir);
 
-            string pathSalva = string.Format("{0}\\Audio\\{2}\\{1}.wav", Globali.Programmazione_Path, NomeFile, MainForm.id_user);
+            string pathSalva = Path.Combine(NomeDir, NomeFile + ".wav");
             //Cancella il file esistente se presente:
             try
             {
@@ -844,9 +844,9 @@ namespace LanteLor.SubForms
                     // Same 8 kHz 16-bit mono target as the system-voice path, so both engines
                     // produce files in one format.
                     WaveFormat wavefmt = new WaveFormat(8000, 16, 1);
-                    using (Mp3FileReader mp3 = new Mp3FileReader(strm))
+                    using (Mp3FileReader mp3Reader = new Mp3FileReader(strm))
                     {
-                        using (WaveStream pcm = WaveFormatConversionStream.CreatePcmStream(mp3))
+                        using (WaveStream pcm = WaveFormatConversionStream.CreatePcmStream(mp3Reader))
                         {
                             // The volume factor is myVol/100 divided by 2.5, so the default 100
                             // gives 0.4. A pan of 0 keeps the sound centred.

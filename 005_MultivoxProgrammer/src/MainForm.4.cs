@@ -27,7 +27,7 @@ namespace Multivox_Programmer
             //Carica Temp Code List
             TempCodeList = new System.Collections.ArrayList();
             //Verifico/imposto/carico impostazioni utente
-            UserDir = String.Format("{0}\\User", Globali.Programmazione_Path);
+            UserDir = Path.Combine(Globali.Programmazione_Path, "User");
             // The per-user folder is created and seeded only when it does not exist yet, so files
             // the user has already edited are never overwritten.
             DirectoryInfo dirUser = new DirectoryInfo(UserDir);
@@ -35,7 +35,7 @@ namespace Multivox_Programmer
             {
                 dirUser.Create();
                 //Copia file iniziali
-                DirectoryInfo dirInitUser = new DirectoryInfo(string.Format("{0}\\User", ApplicationStartup));
+                DirectoryInfo dirInitUser = new DirectoryInfo(Path.Combine(ApplicationStartup, "User"));
                 if (dirInitUser.Exists)
                 {
                     //Copia file

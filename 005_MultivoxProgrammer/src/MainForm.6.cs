@@ -577,7 +577,7 @@ namespace Multivox_Programmer
 				{
 					string filename = f.Filename;
 					// Files live flat in UserDir, named by customer id, such as "000012.mvx".
-					file_prog = string.Format("{0}\\{1}.mvx", UserDir, filename);
+					file_prog = Path.Combine(UserDir, filename + ".mvx");
 					f.Dispose();
 	
 	                // The device version is cleared before loading so that version-dependent
@@ -898,7 +898,7 @@ namespace Multivox_Programmer
 				System.Windows.Forms.DialogResult r = MessageBox.Show(this.GetLabel("MsgSave"), MnuSave.Text, MessageBoxButtons.YesNo,MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 				if (r == DialogResult.Yes)
 				{
-					this.file_prog = string.Format("{0}\\{1}.mvx", this.UserDir, this.TextBoxId.Text);
+					this.file_prog = Path.Combine(this.UserDir, this.TextBoxId.Text + ".mvx");
 					if (System.IO.File.Exists(file_prog))
 					{
 						r = MessageBox.Show(this.GetLabel("MsgWarnDuplicate"),this.GetLabel("MsgWarning"),MessageBoxButtons.YesNo,MessageBoxIcon.Exclamation);

@@ -6,8 +6,8 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
 
 namespace Combinet_Programmer.Classi
 {
@@ -146,13 +146,13 @@ namespace Combinet_Programmer.Classi
                         Cell cell = row.Cells[0];
                         // The header labels are rotated to run upward in frames 2.5 cm high, so
                         // long labels fit inside 1 cm columns.
-                        MigraDoc.DocumentObjectModel.Shapes.TextFrame tf = TFz(cell.AddTextFrame(),2.5);
+                        MigraDocCore.DocumentObjectModel.Shapes.TextFrame tf = TFz(cell.AddTextFrame(),2.5);
                         SetP(tf.AddParagraph(GetT("LblTMem")), false, ParagraphAlignment.Left, 10, 4);
 
 
                         cell = row.Cells[1];
                         SetP(cell.AddParagraph(GetT("LblTNumber")), false, ParagraphAlignment.Center, 10);
-                        cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                        cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                         cell = row.Cells[2];
                         tf = TFz(cell.AddTextFrame(), 2.5);
@@ -302,7 +302,7 @@ namespace Combinet_Programmer.Classi
 
                         cell = row.Cells[0];
                         SetP(cell.AddParagraph(GetT("LblSms1")), true, ParagraphAlignment.Left, 10);
-                        cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                        cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                         row.TopPadding = 2;
                         row.BottomPadding = 2;
@@ -313,7 +313,7 @@ namespace Combinet_Programmer.Classi
                         // MessaggiSms needs at least four non-null entries, because each text's
                         // Length chooses its font size through getDim.
                         SetP(cell.AddParagraph(dp.MessaggiSms[0]), false, ParagraphAlignment.Left, getDim(dp.MessaggiSms[0].Length));
-                        cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                        cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                         row.TopPadding = 2;
                         row.BottomPadding = 2;
@@ -322,7 +322,7 @@ namespace Combinet_Programmer.Classi
 
                         cell = row.Cells[0];
                         SetP(cell.AddParagraph(GetT("LblSms2")), true, ParagraphAlignment.Left, 10);
-                        cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                        cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                         row.TopPadding = 2;
                         row.BottomPadding = 2;
@@ -331,7 +331,7 @@ namespace Combinet_Programmer.Classi
 
                         cell = row.Cells[0];
                         SetP(cell.AddParagraph(dp.MessaggiSms[1]),false, ParagraphAlignment.Left, getDim(dp.MessaggiSms[1].Length));
-                        cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                        cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                         row.TopPadding = 2;
                         row.BottomPadding = 2;
@@ -340,7 +340,7 @@ namespace Combinet_Programmer.Classi
 
                         cell = row.Cells[0];
                         SetP(cell.AddParagraph(GetT("LblSms3")), true, ParagraphAlignment.Left, 10);
-                        cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                        cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
                         row.TopPadding = 2;
                         row.BottomPadding = 2;
 
@@ -348,7 +348,7 @@ namespace Combinet_Programmer.Classi
 
                         cell = row.Cells[0];
                         SetP(cell.AddParagraph(dp.MessaggiSms[2]), false, ParagraphAlignment.Left, getDim(dp.MessaggiSms[2].Length));
-                        cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                        cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                         row.TopPadding = 2;
                         row.BottomPadding = 2;
@@ -357,7 +357,7 @@ namespace Combinet_Programmer.Classi
 
                         cell = row.Cells[0];
                         SetP(cell.AddParagraph(GetT("LblSms4")), true, ParagraphAlignment.Left, 10);
-                        cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                        cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                         row.TopPadding = 2;
                         row.BottomPadding = 2;
@@ -366,7 +366,7 @@ namespace Combinet_Programmer.Classi
 
                         cell = row.Cells[0];
                         SetP(cell.AddParagraph(dp.MessaggiSms[3]),false, ParagraphAlignment.Left, getDim(dp.MessaggiSms[3].Length));
-                        cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                        cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                         row.TopPadding = 2;
                         row.BottomPadding = 2;
@@ -602,15 +602,15 @@ namespace Combinet_Programmer.Classi
                         // This picks the same cell twice; the second line has no extra effect.
                         cell = row.Cells[0];
                         SetP(cell.AddParagraph(GetT("LblOutput")), false, ParagraphAlignment.Center, 9);
-                        cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                        cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                         cell = row.Cells[1];
                         SetP(cell.AddParagraph(GetT("LblOffState")), false, ParagraphAlignment.Center, 9);
-                        cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                        cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                         cell = row.Cells[2];
                         SetP(cell.AddParagraph(GetT("LblOutputType")), false, ParagraphAlignment.Center, 9);
-                        cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                        cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                         cell = row.Cells[3];
                         tf = TFz(cell.AddTextFrame(), 1.8);
@@ -618,7 +618,7 @@ namespace Combinet_Programmer.Classi
 
                         cell = row.Cells[4];
                         SetP(cell.AddParagraph(GetT("LblFeedback")), false, ParagraphAlignment.Center, 9);
-                        cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                        cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                         cell = row.Cells[5];
                         tf = TFz(cell.AddTextFrame(), 1.8);
@@ -626,19 +626,19 @@ namespace Combinet_Programmer.Classi
 
                         cell = row.Cells[6];
                         SetP(cell.AddParagraph(GetT("LblSmsOn")), false, ParagraphAlignment.Center, 9);
-                        cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                        cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                         cell = row.Cells[7];
                         SetP(cell.AddParagraph(GetT("LblSmsOff")), false, ParagraphAlignment.Center, 9);
-                        cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                        cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                         cell = row.Cells[8];
                         SetP(cell.AddParagraph(GetT("LblResponseOn")), false, ParagraphAlignment.Center, 9);
-                        cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                        cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                         cell = row.Cells[9];
                         SetP(cell.AddParagraph(GetT("LblResponseOff")), false, ParagraphAlignment.Center, 9);
-                        cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                        cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                         row.TopPadding = 2;
                         row.BottomPadding = 2;
@@ -670,31 +670,31 @@ namespace Combinet_Programmer.Classi
                                 // means on. For TipoUscita, 0 means bistable and any other value
                                 // means pulse.
                                 SetP(cell.AddParagraph(GetT((int)o.StatoRiposo == 0 ? "LblOutOff" : "LblOutOn")), false, ParagraphAlignment.Left, 8);
-                                cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                                cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                                 cell = row.Cells[2];
                                 SetP(cell.AddParagraph(GetT((int)o.TipoUscita == 0 ? "LblBistable" : "LblPulse")), false, ParagraphAlignment.Left, 8);
-                                cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                                cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                                 cell = row.Cells[3];
                                 SetP(cell.AddParagraph(o.DurataImpulso.ToString()), false, ParagraphAlignment.Left, 8);
-                                cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                                cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                                 cell = row.Cells[4];
                                 SetP(cell.AddParagraph(GetT(t2[o.IngressoReazione])), false, ParagraphAlignment.Left, 8);
-                                cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                                cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                                 cell = row.Cells[5];
                                 SetP(cell.AddParagraph(GetT(o.FunzioneClip ? "LblYes" : "LblNo")), o.FunzioneClip, ParagraphAlignment.Left, 8);
-                                cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                                cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                                 cell = row.Cells[6];
                                 SetP(cell.AddParagraph(o.CodiceSmsOn), false, ParagraphAlignment.Left, 8);
-                                cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                                cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                                 cell = row.Cells[8];
                                 SetP(cell.AddParagraph(o.DescrizioneComandoOn), false, ParagraphAlignment.Left, 7);
-                                cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                                cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                                 // An OFF command is shown for a bistable output, or for an output
                                 // with a feedback input (IngressoReazione > 0). A pulse output
@@ -705,21 +705,21 @@ namespace Combinet_Programmer.Classi
                                 {
                                     cell = row.Cells[7];
                                     SetP(cell.AddParagraph(o.CodiceSmsOff), false, ParagraphAlignment.Left, 8);
-                                    cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                                    cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                                     cell = row.Cells[9];
                                     SetP(cell.AddParagraph(o.DescrizioneComandoOff), false, ParagraphAlignment.Left, 7);
-                                    cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                                    cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
                                 }
                                 else
                                 {
                                     cell = row.Cells[7];
                                     SetP(cell.AddParagraph(GetT("MsgNA")), false, ParagraphAlignment.Left, 8);
-                                    cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                                    cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                                     cell = row.Cells[9];
                                     SetP(cell.AddParagraph(GetT("MsgNA")), false, ParagraphAlignment.Left, 8);
-                                    cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                                    cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                                 }
                             }
@@ -731,7 +731,7 @@ namespace Combinet_Programmer.Classi
                                 {
                                     cell = row.Cells[j];
                                     SetP(cell.AddParagraph(GetT("MsgNA")), false, ParagraphAlignment.Left, 8);
-                                    cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                                    cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
                                 }
                             }
 
@@ -798,7 +798,7 @@ namespace Combinet_Programmer.Classi
 
                             cell = row.Cells[1];
                             cell.AddParagraph(GetT("LblTNumber"));
-                            cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                            cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                             // Four command columns follow the number, labelled with the ClipCom
                             // label plus 1 to 4. ClipOutput needs at least four entries.
@@ -820,18 +820,18 @@ namespace Combinet_Programmer.Classi
 
                                 cell = row.Cells[0];
                                 SetP(cell.AddParagraph((n + 1).ToString()), true, ParagraphAlignment.Center, 8);
-                                cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                                cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                                 cell = row.Cells[1];
                                 SetP(cell.AddParagraph(_clipn.Number), false, ParagraphAlignment.Left, 8);
-                                cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                                cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
 
                                 for (int j = 0; j < 4; j++)
                                 {
                                     cell = row.Cells[j + 2];
                                     SetP(cell.AddParagraph(GetT(_clipn.ClipOutput[j] ? "X" : "")), _clipn.ClipOutput[j], ParagraphAlignment.Center);
-                                    cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                                    cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
                                 }
 
 
@@ -870,12 +870,12 @@ namespace Combinet_Programmer.Classi
                             row = table.AddRow();
                             cell = row.Cells[0];
                             SetP(cell.AddParagraph(GetT("LabelTipoDispositivo")), false, ParagraphAlignment.Right);
-                            cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                            cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
                             cell = row.Cells[1];
                             // TipoDispositivo 0 is printed as slave and any other value as master.
                             // The remote-number label key ends in "M" for 0 and "S" otherwise.
                             SetP(cell.AddParagraph(GetT(dj.TipoDispositivo == 0 ? "lblSlave" : "lblMaster")), false, ParagraphAlignment.Left);
-                            cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                            cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
                             row.TopPadding = 3;
                             row.BottomPadding = 3;
 
@@ -883,10 +883,10 @@ namespace Combinet_Programmer.Classi
                             row = table.AddRow();
                             cell = row.Cells[0];
                             SetP(cell.AddParagraph(GetT("LabelNumTelRem" + (dj.TipoDispositivo == 0 ? "M" : "S"))), false, ParagraphAlignment.Right);
-                            cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                            cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
                             cell = row.Cells[1];
                             SetP(cell.AddParagraph(dj.NumTelRem), false, ParagraphAlignment.Left);
-                            cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                            cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
                             row.TopPadding = 3;
                             row.BottomPadding = 3;
 
@@ -894,10 +894,10 @@ namespace Combinet_Programmer.Classi
                             row = table.AddRow();
                             cell = row.Cells[0];
                             SetP(cell.AddParagraph(GetT("LabelTimeoutCtrl")), false, ParagraphAlignment.Right);
-                            cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                            cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
                             cell = row.Cells[1];
                             SetP(cell.AddParagraph(dj.TimeoutCtrl.ToString() + " " + GetT("lblMinuti")), false, ParagraphAlignment.Left);
-                            cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                            cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
                             row.TopPadding = 3;
                             row.BottomPadding = 3;
 
@@ -910,10 +910,10 @@ namespace Combinet_Programmer.Classi
                                 row = table.AddRow();
                                 cell = row.Cells[0];
                                 SetP(cell.AddParagraph(GetT("LabelTipoConferma")), false, ParagraphAlignment.Right);
-                                cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                                cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
                                 cell = row.Cells[1];
                                 SetP(cell.AddParagraph(GetT(dj.TipoConferma == 0 ? "lblSoloSquillo" : "lblConfRisp")), false, ParagraphAlignment.Left);
-                                cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                                cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
                                 row.TopPadding = 3;
                                 row.BottomPadding = 3;
                             }
@@ -924,10 +924,10 @@ namespace Combinet_Programmer.Classi
                                 row = table.AddRow();
                                 cell = row.Cells[0];
                                 SetP(cell.AddParagraph(GetT("LabelNumTentativi")), false, ParagraphAlignment.Right);
-                                cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                                cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
                                 cell = row.Cells[1];
                                 SetP(cell.AddParagraph(dj.NumTentativi.ToString()), false, ParagraphAlignment.Left);
-                                cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                                cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
                                 row.TopPadding = 3;
                                 row.BottomPadding = 3;
 
@@ -935,10 +935,10 @@ namespace Combinet_Programmer.Classi
                                 row = table.AddRow();
                                 cell = row.Cells[0];
                                 SetP(cell.AddParagraph(GetT("LabelMessSMS")), false, ParagraphAlignment.Right);
-                                cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                                cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
                                 cell = row.Cells[1];
                                 SetP(cell.AddParagraph(dj.messSMS), false, ParagraphAlignment.Left);
-                                cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                                cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
                                 row.TopPadding = 3;
                                 row.BottomPadding = 3;
                             }
@@ -1007,8 +1007,8 @@ namespace Combinet_Programmer.Classi
                 string filename = (string)oa[1];
 
                 // The true argument asks PDFsharp for Unicode text, so accented labels render
-                // correctly. Fonts are embedded as the library's default does.
-                MigraDoc.Rendering.PdfDocumentRenderer pdfRenderer = new MigraDoc.Rendering.PdfDocumentRenderer(true, PdfSharp.Pdf.PdfFontEmbedding.Default)
+                // correctly. Fonts are embedded.
+                MigraDocCore.Rendering.PdfDocumentRenderer pdfRenderer = new MigraDocCore.Rendering.PdfDocumentRenderer(true)
                 {
                     Document = td
                 };
@@ -1035,15 +1035,15 @@ namespace Combinet_Programmer.Classi
         /// Prepares a text frame for a vertical column header. The text runs upward, the height is
         /// h cm (3 by default) and the width is 0.58 cm, so it fits inside the 1 cm columns.
         /// </summary>
-        public static MigraDoc.DocumentObjectModel.Shapes.TextFrame TFz(MigraDoc.DocumentObjectModel.Shapes.TextFrame tf)
+        public static MigraDocCore.DocumentObjectModel.Shapes.TextFrame TFz(MigraDocCore.DocumentObjectModel.Shapes.TextFrame tf)
         {
             return TFz(tf, 3);
         }
-        public static MigraDoc.DocumentObjectModel.Shapes.TextFrame TFz(MigraDoc.DocumentObjectModel.Shapes.TextFrame tf,double h)
+        public static MigraDocCore.DocumentObjectModel.Shapes.TextFrame TFz(MigraDocCore.DocumentObjectModel.Shapes.TextFrame tf,double h)
         {
-            tf.Orientation = MigraDoc.DocumentObjectModel.Shapes.TextOrientation.Upward;
-            tf.Height = MigraDoc.DocumentObjectModel.Unit.FromCentimeter(h);
-            tf.Width = MigraDoc.DocumentObjectModel.Unit.FromCentimeter(0.58);
+            tf.Orientation = MigraDocCore.DocumentObjectModel.Shapes.TextOrientation.Upward;
+            tf.Height = MigraDocCore.DocumentObjectModel.Unit.FromCentimeter(h);
+            tf.Width = MigraDocCore.DocumentObjectModel.Unit.FromCentimeter(0.58);
             tf.MarginBottom = 3;
             return tf;
         }
@@ -1054,30 +1054,30 @@ namespace Combinet_Programmer.Classi
         /// keeps the style's size, a MarginTop of -100 or less keeps the spacing before, and a
         /// LineSpacing of 0 or less keeps the line spacing. Bold and alignment are always set.
         /// </summary>
-        public static void SetP(MigraDoc.DocumentObjectModel.Paragraph p)
+        public static void SetP(MigraDocCore.DocumentObjectModel.Paragraph p)
         {
             SetP(p, false, ParagraphAlignment.Left, 0, -100, -1);
         }
-        public static void SetP(MigraDoc.DocumentObjectModel.Paragraph p, bool isBold)
+        public static void SetP(MigraDocCore.DocumentObjectModel.Paragraph p, bool isBold)
         {
             SetP(p, isBold, ParagraphAlignment.Left, 0, -100, -1);
         }
 
-        public static void SetP(MigraDoc.DocumentObjectModel.Paragraph p, bool isBold, MigraDoc.DocumentObjectModel.ParagraphAlignment allign)
+        public static void SetP(MigraDocCore.DocumentObjectModel.Paragraph p, bool isBold, MigraDocCore.DocumentObjectModel.ParagraphAlignment allign)
         {
             SetP(p, isBold, allign, 0, -100, -1);
         }
-        public static void SetP(MigraDoc.DocumentObjectModel.Paragraph p, bool isBold, MigraDoc.DocumentObjectModel.ParagraphAlignment allign, double FontSize)
+        public static void SetP(MigraDocCore.DocumentObjectModel.Paragraph p, bool isBold, MigraDocCore.DocumentObjectModel.ParagraphAlignment allign, double FontSize)
         {
             SetP(p, isBold, allign, FontSize, -100, -1);
         }
 
-        public static void SetP(MigraDoc.DocumentObjectModel.Paragraph p, bool isBold, MigraDoc.DocumentObjectModel.ParagraphAlignment allign, double FontSize, double MarginTop)
+        public static void SetP(MigraDocCore.DocumentObjectModel.Paragraph p, bool isBold, MigraDocCore.DocumentObjectModel.ParagraphAlignment allign, double FontSize, double MarginTop)
         {
             SetP(p, isBold, allign, FontSize, MarginTop, -1);
         }
 
-        public static void SetP(MigraDoc.DocumentObjectModel.Paragraph p, bool isBold, MigraDoc.DocumentObjectModel.ParagraphAlignment allign, double FontSize, double MarginTop, double LineSpacing)
+        public static void SetP(MigraDocCore.DocumentObjectModel.Paragraph p, bool isBold, MigraDocCore.DocumentObjectModel.ParagraphAlignment allign, double FontSize, double MarginTop, double LineSpacing)
         {
             p.Format.Font.Bold = isBold;
             p.Format.Alignment = allign;
@@ -1088,7 +1088,7 @@ namespace Combinet_Programmer.Classi
             if (LineSpacing > 0)
             {
                 p.Format.LineSpacing = LineSpacing;
-                p.Format.LineSpacingRule = MigraDoc.DocumentObjectModel.LineSpacingRule.Exactly;
+                p.Format.LineSpacingRule = MigraDocCore.DocumentObjectModel.LineSpacingRule.Exactly;
             }
         }
 
@@ -1106,10 +1106,10 @@ namespace Combinet_Programmer.Classi
 
 
 
-        public static void DefineStyles(MigraDoc.DocumentObjectModel.Document document)
+        public static void DefineStyles(MigraDocCore.DocumentObjectModel.Document document)
         {
             // Get the predefined style Normal.
-            MigraDoc.DocumentObjectModel.Style style = document.Styles["Normal"];
+            MigraDocCore.DocumentObjectModel.Style style = document.Styles["Normal"];
             // Because all styles are derived from Normal, the next line changes the 
             // font of the whole document. Or, more exactly, it changes the font of
             // all styles and paragraphs that do not redefine the font.
@@ -1123,7 +1123,7 @@ namespace Combinet_Programmer.Classi
             style.Font.Name = "Tahoma";
             style.Font.Size = 16;
             style.Font.Bold = true;
-            style.Font.Color = MigraDoc.DocumentObjectModel.Colors.Black;
+            style.Font.Color = MigraDocCore.DocumentObjectModel.Colors.Black;
             // A Heading1 always starts a new page. Heading1b below inherits everything but cancels
             // the break, so sections can flow on.
             style.ParagraphFormat.PageBreakBefore = true;
@@ -1138,7 +1138,7 @@ namespace Combinet_Programmer.Classi
             // the page. Heading2d does the same for Heading2.
             style = document.Styles.AddStyle("Heading1c", "Heading1");
             style.Font.Size = 0.1;
-            style.Font.Color = MigraDoc.DocumentObjectModel.Colors.Transparent;
+            style.Font.Color = MigraDocCore.DocumentObjectModel.Colors.Transparent;
             style.ParagraphFormat.SpaceAfter = 0;
             style.ParagraphFormat.SpaceBefore = -1;
 
@@ -1164,7 +1164,7 @@ namespace Combinet_Programmer.Classi
             style = document.Styles.AddStyle("Heading2b", "Normal");
             style.Font.Size = 16;
             style.Font.Bold = true;
-            style.Font.Color = MigraDoc.DocumentObjectModel.Colors.Black;
+            style.Font.Color = MigraDocCore.DocumentObjectModel.Colors.Black;
             style.ParagraphFormat.PageBreakBefore = true;
             style.ParagraphFormat.SpaceAfter = 6;
 
@@ -1173,7 +1173,7 @@ namespace Combinet_Programmer.Classi
 
             style = document.Styles.AddStyle("Heading2d", "Heading2");
             style.Font.Size = 0.1;
-            style.Font.Color = MigraDoc.DocumentObjectModel.Colors.Transparent;
+            style.Font.Color = MigraDocCore.DocumentObjectModel.Colors.Transparent;
             style.ParagraphFormat.SpaceAfter = 0;
             style.ParagraphFormat.SpaceBefore = -1;
 
@@ -1193,27 +1193,27 @@ namespace Combinet_Programmer.Classi
 
 
             style = document.Styles["Header"];
-            style.ParagraphFormat.AddTabStop("16cm", MigraDoc.DocumentObjectModel.TabAlignment.Right);
+            style.ParagraphFormat.AddTabStop("16cm", MigraDocCore.DocumentObjectModel.TabAlignment.Right);
 
             style = document.Styles["Footer"];
-            style.ParagraphFormat.AddTabStop("8cm", MigraDoc.DocumentObjectModel.TabAlignment.Center);
+            style.ParagraphFormat.AddTabStop("8cm", MigraDocCore.DocumentObjectModel.TabAlignment.Center);
 
             // Create a new style called TextBox based on style Normal
             style = document.Styles.AddStyle("TextBox", "Normal");
-            style.ParagraphFormat.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Justify;
+            style.ParagraphFormat.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Justify;
             style.ParagraphFormat.Borders.Width = 2.5;
             style.ParagraphFormat.Borders.Distance = "3pt";
-            style.ParagraphFormat.Shading.Color = MigraDoc.DocumentObjectModel.Colors.SkyBlue;
+            style.ParagraphFormat.Shading.Color = MigraDocCore.DocumentObjectModel.Colors.SkyBlue;
 
             // Create a new style called TOC based on style Normal
             style = document.Styles.AddStyle("TOC", "Normal");
             style.Font.Size = 14;
             // The right-aligned dotted tab at 16 cm pushes the page numbers of the TOC entries to
             // the right edge.
-            style.ParagraphFormat.AddTabStop("16cm", MigraDoc.DocumentObjectModel.TabAlignment.Right, MigraDoc.DocumentObjectModel.TabLeader.Dots);
+            style.ParagraphFormat.AddTabStop("16cm", MigraDocCore.DocumentObjectModel.TabAlignment.Right, MigraDocCore.DocumentObjectModel.TabLeader.Dots);
             style.ParagraphFormat.SpaceBefore = 3;
             style.ParagraphFormat.SpaceAfter = 3;
-            style.ParagraphFormat.Font.Color = MigraDoc.DocumentObjectModel.Colors.Black;
+            style.ParagraphFormat.Font.Color = MigraDocCore.DocumentObjectModel.Colors.Black;
         }
 
         /// <summary>
@@ -1221,15 +1221,15 @@ namespace Combinet_Programmer.Classi
         /// block, today's date and a second logo. It uses the default page setup, not the margins
         /// of the content section.
         /// </summary>
-        public static void DefineCover(MigraDoc.DocumentObjectModel.Document document, string titolo, string sottotitolo, string versioni)
+        public static void DefineCover(MigraDocCore.DocumentObjectModel.Document document, string titolo, string sottotitolo, string versioni)
         {
-            MigraDoc.DocumentObjectModel.Section section = document.AddSection();
-            MigraDoc.DocumentObjectModel.Paragraph paragraph = section.AddParagraph();
+            MigraDocCore.DocumentObjectModel.Section section = document.AddSection();
+            MigraDocCore.DocumentObjectModel.Paragraph paragraph = section.AddParagraph();
             paragraph.Format.SpaceAfter = "0.5cm";
 
             Globali.Check_Path(Path.Combine(Globali.Data_Path, "img"));
 
-            string filename = Path.Combine(Globali.Data_Path, "img\\Combinet.png");
+            string filename = Path.Combine(Globali.Data_Path, "img", "Combinet.png");
 
             // Each logo is deleted and written again from the embedded resources, so the cover
             // always uses the built-in image. If the delete fails, for example because the file is
@@ -1253,19 +1253,20 @@ namespace Combinet_Programmer.Classi
 
             // MigraDoc reads the image from disk at render time, so the file must still exist when
             // RenderTh runs.
-            MigraDoc.DocumentObjectModel.Shapes.Image image = section.AddImage(filename);
+            MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource.ImageSourceImpl = new PdfSharpCore.Utils.ImageSharpImageSource<SixLabors.ImageSharp.PixelFormats.Rgba32>();
+            MigraDocCore.DocumentObjectModel.Shapes.Image image = section.AddImage(MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource.FromFile(filename));
             image.Width = "15cm";
 
             paragraph = section.AddParagraph(versioni);
             paragraph.AddBookmark("MnuInfo");
             paragraph.Format.Font.Size = 10;
-            paragraph.Format.LeftIndent = MigraDoc.DocumentObjectModel.Unit.FromCentimeter(12);
+            paragraph.Format.LeftIndent = MigraDocCore.DocumentObjectModel.Unit.FromCentimeter(12);
             paragraph.Format.SpaceBefore = "0.7cm";
 
             paragraph = section.AddParagraph(titolo);
 
             paragraph.Format.Font.Size = 20;
-            paragraph.Format.Font.Color = MigraDoc.DocumentObjectModel.Colors.DarkRed;
+            paragraph.Format.Font.Color = MigraDocCore.DocumentObjectModel.Colors.DarkRed;
             paragraph.Format.SpaceBefore = "3.0cm";
             paragraph.Format.SpaceAfter = "0.3cm";
 
@@ -1275,7 +1276,7 @@ namespace Combinet_Programmer.Classi
             paragraph.Format.SpaceBefore = "0.2cm";
             paragraph.Format.SpaceAfter = "1cm";
             paragraph.Format.LineSpacing = "0.8cm";
-            paragraph.Format.LineSpacingRule = MigraDoc.DocumentObjectModel.LineSpacingRule.Exactly;
+            paragraph.Format.LineSpacingRule = MigraDocCore.DocumentObjectModel.LineSpacingRule.Exactly;
 
             string _t = GetT("Data");
 
@@ -1285,7 +1286,7 @@ namespace Combinet_Programmer.Classi
 
             Globali.Check_Path(Path.Combine(Globali.Data_Path, "img"));
 
-            filename = Path.Combine(Globali.Data_Path, "img\\dalvidor.png");
+            filename = Path.Combine(Globali.Data_Path, "img", "dalvidor.png");
 
             if (File.Exists(filename))
             {
@@ -1307,7 +1308,7 @@ namespace Combinet_Programmer.Classi
             paragraph = section.AddParagraph();
             paragraph.Format.SpaceBefore = "1.8cm";
 
-            image = section.AddImage(filename);
+            image = section.AddImage(MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource.FromFile(filename));
             image.Width = "8cm";
             image.Left = "8cm";
         }
@@ -1317,27 +1318,27 @@ namespace Combinet_Programmer.Classi
         /// set in CreaDocumento or DefineCover, and the names must match exactly. The jammer entry
         /// uses the same version test as the jammer section.
         /// </summary>
-        public static void DefineTableOfContents(MigraDoc.DocumentObjectModel.Document document, int ver)
+        public static void DefineTableOfContents(MigraDocCore.DocumentObjectModel.Document document, int ver)
         {
 
 
             // Create the Heading of the TOC
             string _txt = GetT("Indice");
 
-            MigraDoc.DocumentObjectModel.Section section = document.LastSection;
+            MigraDocCore.DocumentObjectModel.Section section = document.LastSection;
             section.AddPageBreak();
-            MigraDoc.DocumentObjectModel.Paragraph paragraph = section.AddParagraph(_txt);
+            MigraDocCore.DocumentObjectModel.Paragraph paragraph = section.AddParagraph(_txt);
             paragraph.Format.Font.Size = 18;
             paragraph.Format.Font.Bold = true;
             paragraph.Format.SpaceAfter = 24;
             // The outline level puts the index heading itself in the PDF bookmarks.
-            paragraph.Format.OutlineLevel = MigraDoc.DocumentObjectModel.OutlineLevel.Level1;
+            paragraph.Format.OutlineLevel = MigraDocCore.DocumentObjectModel.OutlineLevel.Level1;
 
             _txt = GetT("MnuInfo");
 
             paragraph = section.AddParagraph();
             paragraph.Style = "TOC";
-            MigraDoc.DocumentObjectModel.Hyperlink hyperlink = paragraph.AddHyperlink("MnuInfo");
+            MigraDocCore.DocumentObjectModel.Hyperlink hyperlink = paragraph.AddHyperlink("MnuInfo");
             hyperlink.AddText(_txt + "\t");
             hyperlink.AddPageRefField("MnuInfo");
 
@@ -1401,28 +1402,28 @@ namespace Combinet_Programmer.Classi
         /// 19.6 cm tables. Odd and even pages get different headers: the title is right-aligned on
         /// odd pages and left-aligned on even pages.
         /// </summary>
-        private static void DefineContentSection(MigraDoc.DocumentObjectModel.Document document, string titolo)
+        private static void DefineContentSection(MigraDocCore.DocumentObjectModel.Document document, string titolo)
         {
-            MigraDoc.DocumentObjectModel.Section section = document.AddSection();
-            section.PageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Portrait;
-            section.PageSetup.TopMargin = MigraDoc.DocumentObjectModel.Unit.FromCentimeter(1.5);
-            section.PageSetup.RightMargin = MigraDoc.DocumentObjectModel.Unit.FromCentimeter(0.8);
-            section.PageSetup.BottomMargin = MigraDoc.DocumentObjectModel.Unit.FromCentimeter(2);
-            section.PageSetup.LeftMargin = MigraDoc.DocumentObjectModel.Unit.FromCentimeter(0.8);
+            MigraDocCore.DocumentObjectModel.Section section = document.AddSection();
+            section.PageSetup.Orientation = MigraDocCore.DocumentObjectModel.Orientation.Portrait;
+            section.PageSetup.TopMargin = MigraDocCore.DocumentObjectModel.Unit.FromCentimeter(1.5);
+            section.PageSetup.RightMargin = MigraDocCore.DocumentObjectModel.Unit.FromCentimeter(0.8);
+            section.PageSetup.BottomMargin = MigraDocCore.DocumentObjectModel.Unit.FromCentimeter(2);
+            section.PageSetup.LeftMargin = MigraDocCore.DocumentObjectModel.Unit.FromCentimeter(0.8);
 
-            section.PageSetup.HeaderDistance = MigraDoc.DocumentObjectModel.Unit.FromCentimeter(0.8);
-            section.PageSetup.FooterDistance = MigraDoc.DocumentObjectModel.Unit.FromCentimeter(1.5);
+            section.PageSetup.HeaderDistance = MigraDocCore.DocumentObjectModel.Unit.FromCentimeter(0.8);
+            section.PageSetup.FooterDistance = MigraDocCore.DocumentObjectModel.Unit.FromCentimeter(1.5);
             section.PageSetup.OddAndEvenPagesHeaderFooter = true;
 
-            MigraDoc.DocumentObjectModel.HeaderFooter _hdr;
+            MigraDocCore.DocumentObjectModel.HeaderFooter _hdr;
             _hdr = section.Headers.Primary;
-            _hdr.AddParagraph(titolo).Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+            _hdr.AddParagraph(titolo).Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
             _hdr = section.Headers.EvenPage;
             _hdr.AddParagraph(titolo);
 
 
-            MigraDoc.DocumentObjectModel.Paragraph paragraph = new MigraDoc.DocumentObjectModel.Paragraph();
-            paragraph.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Center;
+            MigraDocCore.DocumentObjectModel.Paragraph paragraph = new MigraDocCore.DocumentObjectModel.Paragraph();
+            paragraph.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Center;
             paragraph.AddPageField();
             section.Footers.Primary.Add(paragraph);
             // The even-page footer gets a clone because a MigraDoc paragraph can belong to only
@@ -1435,29 +1436,29 @@ namespace Combinet_Programmer.Classi
         /// The landscape counterpart of DefineContentSection, with wider margins. On odd pages the
         /// tab in front of the title places it using the Header style's right tab stop at 16 cm.
         /// </summary>
-        private static void DefineContentSectionH(MigraDoc.DocumentObjectModel.Document document, string titolo)
+        private static void DefineContentSectionH(MigraDocCore.DocumentObjectModel.Document document, string titolo)
         {
-            MigraDoc.DocumentObjectModel.Section section = document.AddSection();
-            section.PageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Landscape;
-            section.PageSetup.TopMargin = MigraDoc.DocumentObjectModel.Unit.FromCentimeter(1.2);
-            section.PageSetup.RightMargin = MigraDoc.DocumentObjectModel.Unit.FromCentimeter(2);
-            section.PageSetup.BottomMargin = MigraDoc.DocumentObjectModel.Unit.FromCentimeter(1.2);
-            section.PageSetup.LeftMargin = MigraDoc.DocumentObjectModel.Unit.FromCentimeter(1.5);
+            MigraDocCore.DocumentObjectModel.Section section = document.AddSection();
+            section.PageSetup.Orientation = MigraDocCore.DocumentObjectModel.Orientation.Landscape;
+            section.PageSetup.TopMargin = MigraDocCore.DocumentObjectModel.Unit.FromCentimeter(1.2);
+            section.PageSetup.RightMargin = MigraDocCore.DocumentObjectModel.Unit.FromCentimeter(2);
+            section.PageSetup.BottomMargin = MigraDocCore.DocumentObjectModel.Unit.FromCentimeter(1.2);
+            section.PageSetup.LeftMargin = MigraDocCore.DocumentObjectModel.Unit.FromCentimeter(1.5);
 
-            section.PageSetup.HeaderDistance = MigraDoc.DocumentObjectModel.Unit.FromCentimeter(0.6);
-            section.PageSetup.FooterDistance = MigraDoc.DocumentObjectModel.Unit.FromCentimeter(0.8);
+            section.PageSetup.HeaderDistance = MigraDocCore.DocumentObjectModel.Unit.FromCentimeter(0.6);
+            section.PageSetup.FooterDistance = MigraDocCore.DocumentObjectModel.Unit.FromCentimeter(0.8);
             section.PageSetup.OddAndEvenPagesHeaderFooter = true;
 
 
-            MigraDoc.DocumentObjectModel.HeaderFooter _hdr;
+            MigraDocCore.DocumentObjectModel.HeaderFooter _hdr;
             _hdr = section.Headers.Primary;
-            _hdr.AddParagraph("\t" + titolo).Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+            _hdr.AddParagraph("\t" + titolo).Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
             _hdr = section.Headers.EvenPage;
             _hdr.AddParagraph(titolo);
 
 
-            MigraDoc.DocumentObjectModel.Paragraph paragraph = new MigraDoc.DocumentObjectModel.Paragraph();
-            paragraph.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Center;
+            MigraDocCore.DocumentObjectModel.Paragraph paragraph = new MigraDocCore.DocumentObjectModel.Paragraph();
+            paragraph.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Center;
             paragraph.AddPageField();
             section.Footers.Primary.Add(paragraph);
             section.Footers.EvenPage.Add(paragraph.Clone());

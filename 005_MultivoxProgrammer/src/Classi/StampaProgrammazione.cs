@@ -1,11 +1,11 @@
 using System;
 using System.Drawing;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using MigraDocCore.Rendering;
 using System.Windows.Forms;
-using PdfSharp.Pdf;
+using PdfSharpCore.Pdf;
 namespace Multivox_Programmer.Classi
 {
 	internal class StampaProgrammazione
@@ -1276,7 +1276,7 @@ namespace Multivox_Programmer.Classi
 				}
 				Document document = (Document)array[0];
 				string filename = (string)array[1];
-				PdfDocumentRenderer pdfDocumentRenderer = new PdfDocumentRenderer(true, PdfFontEmbedding.Default);
+				PdfDocumentRenderer pdfDocumentRenderer = new PdfDocumentRenderer(true);
 				pdfDocumentRenderer.Document = document;
 				pdfDocumentRenderer.RenderDocument();
 				// The file is saved before it is opened; Process.Start needs the file to exist on
@@ -1456,9 +1456,9 @@ namespace Multivox_Programmer.Classi
 			style.ParagraphFormat.SpaceBefore = 6.0;
 			style.ParagraphFormat.SpaceAfter = 6.0;
 			style = document.Styles["Header"];
-			style.ParagraphFormat.AddTabStop("16cm", MigraDoc.DocumentObjectModel.TabAlignment.Right);
+			style.ParagraphFormat.AddTabStop("16cm", MigraDocCore.DocumentObjectModel.TabAlignment.Right);
 			style = document.Styles["Footer"];
-			style.ParagraphFormat.AddTabStop("8cm", MigraDoc.DocumentObjectModel.TabAlignment.Center);
+			style.ParagraphFormat.AddTabStop("8cm", MigraDocCore.DocumentObjectModel.TabAlignment.Center);
 			style = document.Styles.AddStyle("TextBox", "Normal");
 			style.ParagraphFormat.Alignment = ParagraphAlignment.Justify;
 			style.ParagraphFormat.Borders.Width = 2.5;
@@ -1466,7 +1466,7 @@ namespace Multivox_Programmer.Classi
 			style.ParagraphFormat.Shading.Color = Colors.SkyBlue;
 			style = document.Styles.AddStyle("TOC", "Normal");
 			style.Font.Size = 14.0;
-			style.ParagraphFormat.AddTabStop("16cm", MigraDoc.DocumentObjectModel.TabAlignment.Right, TabLeader.Dots);
+			style.ParagraphFormat.AddTabStop("16cm", MigraDocCore.DocumentObjectModel.TabAlignment.Right, TabLeader.Dots);
 			style.ParagraphFormat.SpaceBefore = 3.0;
 			style.ParagraphFormat.SpaceAfter = 3.0;
 			style.ParagraphFormat.Font.Color = Colors.Black;
@@ -1482,7 +1482,7 @@ namespace Multivox_Programmer.Classi
 			Paragraph paragraph = section.AddParagraph();
 			paragraph.Format.SpaceAfter = "0.5cm";
 			Globali.Check_Path(System.IO.Path.Combine(Globali.Data_Path, "img"));
-			string text = System.IO.Path.Combine(Globali.Data_Path, "img\\Multivox.png");
+			string text = System.IO.Path.Combine(Globali.Data_Path, "img", "Multivox.png");
 			// The image file is deleted and rewritten from resources so the cover always shows the
 			// embedded image. If the delete fails, the existing file stays and is used as it is.
 			if (System.IO.File.Exists(text))
@@ -1501,7 +1501,8 @@ namespace Multivox_Programmer.Classi
 				Bitmap multivox = Multivox_Programmer.Properties.Resources.Multivox;
 				multivox.Save(fileInfo.FullName, System.Drawing.Imaging.ImageFormat.Png);
 			}
-			MigraDoc.DocumentObjectModel.Shapes.Image image = section.AddImage(text);
+			MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource.ImageSourceImpl = new PdfSharpCore.Utils.ImageSharpImageSource<SixLabors.ImageSharp.PixelFormats.Rgba32>();
+			MigraDocCore.DocumentObjectModel.Shapes.Image image = section.AddImage(MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource.FromFile(text));
 			image.Width = "15cm";
 			paragraph = section.AddParagraph(versioni);
 			paragraph.AddBookmark("MnuInfo");
@@ -1524,7 +1525,7 @@ namespace Multivox_Programmer.Classi
 			// The date is a field filled in at render time, not when the document is built.
 			paragraph.AddDateField();
 			Globali.Check_Path(System.IO.Path.Combine(Globali.Data_Path, "img"));
-			text = System.IO.Path.Combine(Globali.Data_Path, "img\\dalvidor.png");
+			text = System.IO.Path.Combine(Globali.Data_Path, "img", "dalvidor.png");
 			if (System.IO.File.Exists(text))
 			{
 				try
@@ -1543,7 +1544,7 @@ namespace Multivox_Programmer.Classi
 			}
 			paragraph = section.AddParagraph();
 			paragraph.Format.SpaceBefore = "1.8cm";
-			image = section.AddImage(text);
+			image = section.AddImage(MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource.FromFile(text));
 			image.Width = "8cm";
 			image.Left = "8cm";
 		}
@@ -1625,7 +1626,7 @@ namespace Multivox_Programmer.Classi
 		private static void DefineContentSection(Document document, string titolo)
 		{
 			Section section = document.AddSection();
-			section.PageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Portrait;
+			section.PageSetup.Orientation = MigraDocCore.DocumentObjectModel.Orientation.Portrait;
 			section.PageSetup.TopMargin = Unit.FromCentimeter(1.5);
 			section.PageSetup.RightMargin = Unit.FromCentimeter(0.8);
 			section.PageSetup.BottomMargin = Unit.FromCentimeter(2.0);
@@ -1650,7 +1651,7 @@ namespace Multivox_Programmer.Classi
 		private static void DefineContentSectionH(Document document, string titolo)
 		{
 			Section section = document.AddSection();
-			section.PageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Landscape;
+			section.PageSetup.Orientation = MigraDocCore.DocumentObjectModel.Orientation.Landscape;
 			section.PageSetup.TopMargin = Unit.FromCentimeter(1.2);
 			section.PageSetup.RightMargin = Unit.FromCentimeter(2.0);
 			section.PageSetup.BottomMargin = Unit.FromCentimeter(1.2);
