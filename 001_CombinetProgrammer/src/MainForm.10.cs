@@ -9,7 +9,7 @@ using Combinet_Programmer.Classi;
 
 namespace Combinet_Programmer
 {
-	public partial class MainForm : Form, IDeviceProgrammer
+	public partial class MainForm : Form, IDeviceProgrammer, IProgrammerOwner
 	{
 		/// <summary>
 		/// Cartella del programma (Lang, User): la imposta l'host prima di Load.

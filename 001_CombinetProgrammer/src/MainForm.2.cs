@@ -405,13 +405,15 @@ namespace Combinet_Programmer
                 e.Cancel = true;
                 return;
             }
-            // The host is told about the close only after both prompts have let it go ahead. A
-            // cancelled close never raises AppProgClosing. The null check covers the case where no
-            // handler is attached.
+            // The host is told about the close only after both prompts have let it go ahead, and
+            // can still cancel it. A cancelled close never raises AppProgClosing. The null check
+            // covers the case where no handler is attached.
             if (this.m_AppProgClosing != null)
             {
                 // Sollevo l'evento AppProgClosing
-                this.m_AppProgClosing.Invoke(this, new AppProgEventArgs(false));
+                AppProgEventArgs args = new AppProgEventArgs(false);
+                this.m_AppProgClosing.Invoke(this, args);
+                e.Cancel = args.Cancel;
             }
         }
 

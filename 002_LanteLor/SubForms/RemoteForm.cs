@@ -174,11 +174,8 @@ namespace LanteLor.SubForms
 			ButtonSend.Text = this.MainForm.GetLabel("LblSend");
 			ButtonClose.Text = this.MainForm.GetLabel("LblClose");
 			this.Text = this.MainForm.GetLabel("LblRemTitle");
-			// The number of the dialler being edited, where the program's MainForm offers it
-			// (NumeroCombinatore); this file is compiled into programs whose MainForm may not.
-			System.Reflection.PropertyInfo numero = this.MainForm.GetType().GetProperty("NumeroCombinatore");
-			if (numero != null)
-				TextNumber.Text = (string)numero.GetValue(this.MainForm, null);
+			// The number of the dialler being edited.
+			TextNumber.Text = this.MainForm.NumeroCombinatore;
 		}
 
 		public MainForm MainForm

@@ -1,15 +1,32 @@
 using System;
+using System.ComponentModel;
 using System.IO.Ports;
 
 namespace LanteLor
 {
 	/// <summary>
-	/// The device operations of both programs' Programmer. Each one is a thread's body: it does
-	/// its work through a DeviceLink and ends by raising OnProgramming, on that thread. A program's
-	/// Programmer shows the device, the progress and loads the voice set on its MainForm.
+	/// What a program's MainForm offers the Programmer: the port, and the status bar, progress
+	/// and voice-set loading, called on the form's thread.
 	/// </summary>
-	public abstract class DeviceProgrammer
+	public interface IProgrammerOwner : ISynchronizeInvoke
 	{
+		SerialPort SerialPort { get; }
+		void SetDevice();
+		void SetVisible( bool visible );
+		void SetMaxValue( int max_value );
+		void SetValue( int value );
+		void IncValue();
+		bool checkLangFile( int iver, string lang );
+	}
+
+	/// <summary>
+	/// The device operations of both programs' Programmer. Each one is a thread's body: it does
+	/// its work through a DeviceLink and ends by raising OnProgramming, on that thread. The device,
+	/// the progress and the voice set go through the owner, on its thread.
+	/// </summary>
+	public class DeviceProgrammer
+	{
+		private IProgrammerOwner owner;
 		private DeviceLink link;
 		private int intDeviceVersion;
 
@@ -29,10 +46,12 @@ namespace LanteLor
 		public string NumeroRemoto;
 		public int WaitSmsDelay;
 
-		protected DeviceProgrammer( SerialPort port, string model )
+		/// <param name="model">The device's model name, as it answers who it is.</param>
+		protected DeviceProgrammer( IProgrammerOwner owner, string model )
 		{
-			link = new DeviceLink( port, model );
-			link.Identified += delegate { ShowDevice( link.IntVersion ); };
+			this.owner = owner;
+			link = new DeviceLink( owner.SerialPort, model );
+			link.Identified += delegate { Invoke( delegate { IntDeviceVersion = link.IntVersion; owner.SetDevice(); } ); };
 			link.Progress += ShowProgress;
 		}
 
@@ -61,15 +80,25 @@ namespace LanteLor
 			get { return link.Version; }
 		}
 
-		/// <summary>
-		/// The device has answered as the expected model: set IntDeviceVersion and show it.
-		/// </summary>
-		protected abstract void ShowDevice( int version );
-		protected abstract void ShowProgress( int done, int total );
-		/// <summary>
-		/// Loads the voice set of a language ("ita", "eng"...) for IntDeviceVersion into Buffer.
-		/// </summary>
-		protected abstract bool LoadVoiceSet( string language );
+		private void Invoke( Action action )
+		{
+			owner.Invoke( action, null );
+		}
+
+		private void ShowProgress( int done, int total )
+		{
+			Invoke( delegate
+			{
+				if ( done == 0 )
+				{
+					owner.SetValue( 0 );
+					owner.SetMaxValue( total );
+					owner.SetVisible( true );
+				}
+				else
+					owner.IncValue();
+			} );
+		}
 
 		public void FullReading()
 		{
@@ -92,14 +121,18 @@ namespace LanteLor
 		}
 
 		/// <summary>
-		/// Writes the voice set of a language: the device is asked first, as the file depends on
-		/// its version.
+		/// Writes the voice set of a language ("ita", "eng"...): the device is asked first, as the
+		/// owner loads the set's file for its version into Buffer.
 		/// </summary>
 		public void MessageProgramming( object language )
 		{
+			bool loaded = false;
 			TYPE_RESULT result = link.Identify();
 			if ( result == TYPE_RESULT.Ok )
-				result = LoadVoiceSet( (string)language ) ? link.WriteVoiceSet( Buffer, (string)language ) : TYPE_RESULT.Error;
+			{
+				Invoke( delegate { loaded = owner.checkLangFile( IntDeviceVersion, (string)language ); } );
+				result = loaded ? link.WriteVoiceSet( Buffer, (string)language ) : TYPE_RESULT.Error;
+			}
 			End( TYPE_EVENT.MessageProgramming, result );
 		}
 

@@ -40,7 +40,7 @@ namespace Multivox_Programmer
         /// <summary>
         /// Closing runs two gates in order: first the pending-changes prompt, then a Yes/No
         /// confirmation. Either one can cancel the close, and the host hears AppProgClosing only
-        /// after both pass.
+        /// after both pass; its handler can still cancel it.
         /// </summary>
         private void MainForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
@@ -59,7 +59,9 @@ namespace Multivox_Programmer
                 {
                     if ((AppProgClosing != null))
                     {
-                        AppProgClosing(this, new AppProgEventArgs(false));
+                        AppProgEventArgs args = new AppProgEventArgs(false);
+                        AppProgClosing(this, args);
+                        e.Cancel = args.Cancel;
                     }
                 }
             }
