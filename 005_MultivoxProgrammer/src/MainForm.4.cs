@@ -7,7 +7,6 @@ using System.IO.Ports;
 using Microsoft.Win32;
 using LanteLor;
 using Multivox_Programmer.Classi;
-using Multivox_Programmer.Forms;
 using System.Drawing;
 using System.Collections.Generic;
 #endregion
@@ -73,7 +72,7 @@ namespace Multivox_Programmer
             string regValueName = "Language";
             object Val = regKey.GetValue(regValueName);
             // This is the default language until the registry value or the dialog replaces it.
-            Language = Forms.LanguageForm.iLANGUAGE.ITALY;
+            Language = (int)LanguageForm.iLANGUAGE.ITALY;
 
             //Creo la form della selezione della lingua
             if (Val == null) //Se il registro è nuovo apro la form selezione lingua
@@ -81,7 +80,7 @@ namespace Multivox_Programmer
                 // This dialog shows only on the first run, when the registry key has no "Language"
                 // value yet. The chosen language is written back so that later starts skip the
                 // dialog.
-                Forms.LanguageForm dlgLng = new LanguageForm(this);
+                LanguageForm dlgLng = new LanguageForm(this);
                 dlgLng.ShowDialog();
                 Language = dlgLng.Language;
                 //Salvo il registro della lingua
@@ -93,7 +92,7 @@ namespace Multivox_Programmer
             {
                 // The stored language selects the label set through LoadProfileSetting, so it has
                 // to run before any GetLabel call further down in this method.
-                Language = (LanguageForm.iLANGUAGE)(int.Parse((string)Val));
+                Language = int.Parse((string)Val);
                 LoadProfileSetting(Language);
             }
 
@@ -211,8 +210,8 @@ namespace Multivox_Programmer
             m_Outputs = new Output[this.dp.Outputs.Length];
             // Only the first two outputs are constructed here. The array is sized from dp.Outputs,
             // so any further entries stay null until they are set elsewhere.
-            m_Outputs[0] = new Output(Output.EVENTO_USCITA.TELECOMANDO);
-            m_Outputs[1] = new Output(Output.EVENTO_USCITA.TELECOMANDO);
+            m_Outputs[0] = new Output(EVENTO_USCITA.TELECOMANDO);
+            m_Outputs[1] = new Output(EVENTO_USCITA.TELECOMANDO);
 
             //Imposto codici utente
             m_UserCodes = new UserCode[this.dp.CodiciUtente.Length];

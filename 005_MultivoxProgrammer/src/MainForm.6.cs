@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using LanteLor;
 
 using Multivox_Programmer.Classi;
-using Multivox_Programmer.Dialog;
 
 namespace Multivox_Programmer
 {
@@ -271,7 +270,7 @@ namespace Multivox_Programmer
 			
 			row.HeaderCell.Value = string.Format("{0} {1} - ({2})",this.GetLabel("LblOutput"), index + 1, s);
 
-			Cells[0] = m_Outputs[index].StatoRiposo == STATO_RIPOSO_USCITA.NORMALE ? this.GetLabel("LblOutOff") : this.GetLabel("LblOutOn");
+			Cells[0] = m_Outputs[index].StatoRiposo == STATO_RIPOSO.OFF ? this.GetLabel("LblOutOff") : this.GetLabel("LblOutOn");
 			Cells[1] = m_Outputs[index].TipoUscita == TIPO_USCITA.BISTABILE ? this.GetLabel("LblBistable") : this.GetLabel("LblPulse");
 
 			// A bistable output has no pulse length, so the duration cell shows N/A.

@@ -357,9 +357,9 @@ namespace Multivox_Programmer
 								attrb = xmlr.GetAttribute("val");
 								if (attrb != null)
 								{									
-										// Only "0" maps to MONOSTABILE; every other value maps to
-										// BISTABILE.
-										dp.Outputs[index].TipoUscita = (attrb.Equals("0") ? TIPO_USCITA.MONOSTABILE : TIPO_USCITA.BISTABILE);
+										// Only "0" maps to BISTABILE; every other value maps to
+										// IMPULSIVA.
+										dp.Outputs[index].TipoUscita = (attrb.Equals("0") ? TIPO_USCITA.BISTABILE : TIPO_USCITA.IMPULSIVA);
 									
 								}
 								break;

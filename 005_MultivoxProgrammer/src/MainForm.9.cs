@@ -6,9 +6,8 @@ using System.Windows.Forms;
 using System.Threading;
 
 using Microsoft.Win32;
-using Multivox_Programmer.Classi.FileAudio;
 using LanteLor;
-using Multivox_Programmer.Classi.Globali;
+using static Multivox_Programmer.Classi.Globali;
 
 namespace Multivox_Programmer
 {
@@ -39,7 +38,7 @@ namespace Multivox_Programmer
             if ((uc.Codice.Length > 0) && (uc.Codice.Length < 6))
             {
                 String Codice = "000000";
-                uc.Codice.Insert(uc.Codice.Length, Codice.Substring(0, (6 - uc.Codice.Length)));
+                uc.Codice = uc.Codice.Insert(uc.Codice.Length, Codice.Substring(0, (6 - uc.Codice.Length)));
                 
             }
             uc.Telecomando1 = CheckBoxCTelecomando1.Checked;
@@ -291,11 +290,11 @@ namespace Multivox_Programmer
 
 
             // Subscribers hear about the new language only after this form has been relabelled.
-            if (s != null)
+            if (AppProgLangChanged != null)
             {
                 LangChangedAppProgEventArgs args = new LangChangedAppProgEventArgs(Language);
 
-                s(this, args);
+                AppProgLangChanged(this, args);
 
             }
 

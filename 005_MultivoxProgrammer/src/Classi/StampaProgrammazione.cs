@@ -612,7 +612,7 @@ namespace Multivox_Programmer.Classi
 						if (evento != EVENTO_USCITA.NESSUNO && evento != EVENTO_USCITA.ANOMALIA_GSM)
 						{
 							cell = row.Cells[1];
-							StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT((output.StatoRiposo == STATO_RIPOSO_USCITA.DISATTIVATA) ? "LblOutOff" : "LblOutOn")), false, ParagraphAlignment.Left, 8.0, -100.0, -1.0);
+							StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT((output.StatoRiposo == STATO_RIPOSO.OFF) ? "LblOutOff" : "LblOutOn")), false, ParagraphAlignment.Left, 8.0, -100.0, -1.0);
 							cell.VerticalAlignment = VerticalAlignment.Center;
 							cell = row.Cells[2];
 							StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT((output.TipoUscita == TIPO_USCITA.BISTABILE) ? "LblBistable" : "LblPulse")), false, ParagraphAlignment.Left, 8.0, -100.0, -1.0);

@@ -1,0 +1,14 @@
+using LanteLor;
+
+namespace Multivox_Programmer
+{
+	/// <summary>
+	/// The device operations (LanteLor.DeviceProgrammer) of this program's model, through MainForm.
+	/// </summary>
+	public class Programmer : DeviceProgrammer
+	{
+		public Programmer( MainForm owner ) : base( owner, "Multivox" )
+		{
+		}
+	}
+}
