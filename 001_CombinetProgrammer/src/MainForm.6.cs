@@ -626,7 +626,7 @@ namespace Combinet_Programmer
             }
         }
         /// <summary>
-        /// inp-1 to inp-4 map to AssociazioneFonia[0..3]. a-jammer is kept in its own field. An
+        /// inp-1 to inp-5 map to AssociazioneFonia[0..4]. a-jammer is kept in its own field. An
         /// absent attribute leaves its value unchanged.
         /// </summary>
         private void LoadSpeechOptionNumber(System.Xml.XmlReader xmlr, DataProgramming dp, int index)
@@ -647,6 +647,10 @@ namespace Combinet_Programmer
             if ((attribute = xmlr.GetAttribute("inp-4")) != null)
             {
                 dp[index].AssociazioneFonia[3] = (attribute.Equals("0") ? false : true);
+            }
+            if ((attribute = xmlr.GetAttribute("inp-5")) != null)
+            {
+                dp[index].AssociazioneFonia[4] = (attribute.Equals("0") ? false : true);
             }
             if ((attribute = xmlr.GetAttribute("a-jammer")) != null)
             {

@@ -273,10 +273,6 @@ namespace Combinet_Programmer
                 writer.WriteAttributeString("val", dp.Outputs[i].DurataImpulso.ToString());
                 writer.WriteEndElement();
 
-                // Only the first two outputs carry the reaction input, clip function and SMS
-                // command elements; the remaining outputs have event, off-state, type and
-                // pulse-length only.
-                if (i < 2)
                 {
                     writer.WriteStartElement("input");
                     writer.WriteAttributeString("val", dp.Outputs[i].IngressoReazione.ToString());
