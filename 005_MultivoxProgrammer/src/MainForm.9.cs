@@ -530,7 +530,7 @@ namespace Multivox_Programmer
             }
             try
             {
-                strExe = string.Format(@"{0}\Lang\Speech\", ApplicationStartup);
+                strExe = Path.Combine(ApplicationStartup, "Lang", "Speech") + Path.DirectorySeparatorChar;
                 strExe += string.Format(@"MessaggiTotali{0}_{1}.bin", strIta, lang);
                 if (!File.Exists(strExe))
                 {

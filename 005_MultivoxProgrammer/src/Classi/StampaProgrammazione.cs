@@ -739,8 +739,8 @@ namespace Multivox_Programmer.Classi
 					cell.AddParagraph(StampaProgrammazione.GetT(dp.IngressoBlocco ? "LblYes" : "LblNo"));
 					row.TopPadding = 2;
 					row.BottomPadding = 2;
-					// One lookup array serves panic keys, medical keys and language. Each value is
-					// cast to int and must stay within 0–4.
+					// One lookup array serves panic keys and medical keys. Each value is cast to
+					// int and must stay within 0–4.
 					string[] array3 = new string[]
 					{
 						"LblNone",
@@ -767,7 +767,7 @@ namespace Multivox_Programmer.Classi
 					cell = row.Cells[0];
 					cell.AddParagraph(StampaProgrammazione.GetT("LblLanguage"));
 					cell = row.Cells[1];
-					cell.AddParagraph(StampaProgrammazione.GetT(array3[(int)dp.Lingua]));
+					cell.AddParagraph(StampaProgrammazione.GetT(new string[] { "LblIta", "LblEng", "LblDeu", "LblFra", "LblEsp" }[dp.Lingua]));
 					row.TopPadding = 2;
 					row.BottomPadding = 2;
 					cell = row2.Cells[1];
