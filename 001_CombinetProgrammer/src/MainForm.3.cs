@@ -474,8 +474,8 @@ namespace Combinet_Programmer
 				CheckBoxFonia[i].CheckedChanged += new EventHandler(CheckBoxIngresso_CheckedChanged);
 				CheckBoxFonia[i].KeyPress += new KeyPressEventHandler(Control_KeyPress);
 				
-				// Voice checkboxes go in column 0 and SMS checkboxes in column 2. Row i+1 leaves
-				// row 0 for the designer's first checkbox.
+				// Voice checkboxes go in column 0 and SMS checkboxes in column 1, under their
+				// headings in row 0. Row i+1 follows the designer's first checkbox in row 1.
 				TableLayoutAssociazioni.Controls.Add(CheckBoxFonia[i],0,i+1);
 			}
 			
@@ -500,7 +500,7 @@ namespace Combinet_Programmer
                 CheckBoxSms[i].CheckedChanged += new EventHandler(CheckBoxIngresso_CheckedChanged);
                 CheckBoxSms[i].KeyPress += new KeyPressEventHandler(Control_KeyPress);
                 
-				TableLayoutAssociazioni.Controls.Add(CheckBoxSms[i],2,i+1);
+				TableLayoutAssociazioni.Controls.Add(CheckBoxSms[i],1,i+1);
 			}
 			TableLayoutAssociazioni.ResumeLayout(true);
 			PanelNumeri.ResumeLayout(true);

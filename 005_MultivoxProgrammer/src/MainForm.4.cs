@@ -578,6 +578,16 @@ namespace Multivox_Programmer
             #region Uscite
             this.PanelUscite.SuspendLayout();
             this.GridViewUscite.ColumnCount = 10;
+            this.GridViewUscite.Columns[0].Name = GetLabel("LblAbOffState");
+            this.GridViewUscite.Columns[1].Name = GetLabel("LblAbOutType");
+            this.GridViewUscite.Columns[2].Name = GetLabel("LblAbOutPulse");
+            this.GridViewUscite.Columns[3].Name = GetLabel("LblAbFeedback");
+            this.GridViewUscite.Columns[4].Name = GetLabel("LblAbClip");
+            this.GridViewUscite.Columns[5].Name = GetLabel("LblAbAllClip");
+            this.GridViewUscite.Columns[6].Name = GetLabel("LblSmsOn");
+            this.GridViewUscite.Columns[7].Name = GetLabel("LblSmsOff");
+            this.GridViewUscite.Columns[8].Name = GetLabel("LblResponseOn");
+            this.GridViewUscite.Columns[9].Name = GetLabel("LblResponseOff");
             for (int i = 0; i < this.GridViewUscite.ColumnCount; i++)
             {
                 this.GridViewUscite.Columns[i].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;

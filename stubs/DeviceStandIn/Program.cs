@@ -4,6 +4,7 @@
  *   socat pty,link=COM5,raw,echo=0 EXEC:"mono DeviceStandIn.exe --model Combinet --version 20"
  * Options: --model Combinet|Multivox, --version N (20 is "2.0"), --silent (never answers),
  * --answer-as MODEL (identifies as another model). The SMS it would send go to stderr.
+ * It starts with its model's factory configuration: the image of a new configuration of that program.
  */
 using System;
 using System.Collections.Generic;
@@ -45,7 +46,7 @@ namespace DeviceStandIn
 					case "--answer-as": answerAs = args[++i]; break;
 				}
 			}
-			image = Enumerable.Repeat( (byte)0xFF, model == "Multivox" ? 2074 : 1618 ).ToArray();
+			image = model == "Multivox" ? new Multivox_Programmer.DataProgramming().Serialize() : new Combinet_Programmer.DataProgramming().Serialize();
 			byte[] who = Encoding.ASCII.GetBytes( ( answerAs ?? model ) + ";" + version / 10 + "." + version % 10 );
 
 			Stream input = Console.OpenStandardInput();

@@ -46,6 +46,12 @@ namespace CombinetTests
 			using ( ProgrammerWindow w = Window( device ) )
 			{
 				TextBox[] sms = Get<TextBox[]>( w.Form, "TextBoxMessaggio" );
+				// A new device holds its factory configuration.
+				w.Expect( "Read the programming from the device?", DialogResult.Yes );
+				w.Expect( "Reading completed", DialogResult.OK );
+				w.Click( "MnuLoad" );
+				w.Done();
+				Assert.Equal( "Allarme furto", sms[0].Text );
 				sms[0].Text = "Burglary";
 				// The device's voice set is Italian, the program's language English: the English set is offered.
 				w.Expect( "Write the programming to the device?", DialogResult.Yes );

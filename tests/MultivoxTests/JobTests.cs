@@ -106,6 +106,7 @@ namespace MultivoxTests
 				Row( w, "GridViewNumeri", 2 );
 				Get<TextBox>( w.Form, "TextBoxNumeroTelefonico" ).Text = "0299";
 				CheckBox[] voice = Get<CheckBox[]>( w.Form, "CheckBoxFonia" ), sms = Get<CheckBox[]>( w.Form, "CheckBoxSms" );
+				Assert.Equal( "Anti-jammer", voice[4].Text );
 				voice[1].Checked = true;
 				sms[(int)CHECK_SMS_ASSOCIATION.LC].Checked = true;
 				voice[voice.Length - 1].Checked = true;
@@ -123,6 +124,9 @@ namespace MultivoxTests
 				Get<TextBox>( w.Form, "TextBoxPrefix" ).Text = "41";
 
 				w.Click( "MnuOpzioniUscite" );
+				DataGridView outputs = Get<DataGridView>( w.Form, "GridViewUscite" );
+				foreach ( DataGridViewColumn column in outputs.Columns )
+					Assert.True( column.Width >= TextRenderer.MeasureText( column.HeaderText, outputs.ColumnHeadersDefaultCellStyle.Font ).Width, column.HeaderText );
 				Row( w, "GridViewUscite", 1 );
 				Get<ComboBox>( w.Form, "ComboBoxEvento" ).SelectedIndex = (int)EVENTO_USCITA.INGRESSO_3;
 				Get<ComboBox>( w.Form, "ComboBoxTipoUscita" ).SelectedIndex = 1;
@@ -313,6 +317,12 @@ namespace MultivoxTests
 			using ( ProgrammerWindow w = OnDevice( device ) )
 			{
 				TextBox[] sms = Get<TextBox[]>( w.Form, "TextBoxMessaggio" );
+				// A new device holds its factory configuration.
+				w.Expect( "Read the programming", DialogResult.Yes );
+				w.Expect( "Reading completed", DialogResult.OK );
+				w.Click( "MnuLoad" );
+				w.Done();
+				Assert.Equal( "Allarme furto", sms[0].Text );
 				sms[0].Text = "Burglary!";
 				Get<NumericUpDown>( w.Form, "UpDownNumeroChiamate" ).Value = 4;
 
@@ -463,11 +473,13 @@ namespace MultivoxTests
 					Assert.Equal( language.ToString(), Registry.CurrentUser.OpenSubKey( w.Key ).GetValue( "Language" ) );
 				}
 
-				w.Expect( "InfoForm", f => f.Close() );
+				string version = null;
+				w.Expect( "InfoForm", f => { version = Get<Label>( f, "LabelVersion" ).Text; f.Close(); } );
 				w.Click( "MnuAbout" );
 				// Installing the USB driver runs devcon, a Windows tool: here it fails without a word.
 				w.Click( "MnuDriverUSBInst" );
 				w.Done();
+				Assert.Equal( "1.0.3.0", version );
 			}
 		}
 
