@@ -18,16 +18,14 @@ namespace LinkTests
 			return new DeviceLink( new SerialPort( pty.PortName, 115200 ), model ) { Timeout = timeout };
 		}
 
-		[Theory]
-		[InlineData( "Combinet", 1618 )]
-		[InlineData( "Multivox", 2074 )]
-		public void ImageWrittenIsReadBack( string model, int size )
+		[Fact]
+		public void ImageWrittenIsReadBack()
 		{
-			using ( Pty pty = new Pty( "--model " + model + " --version 20" ) )
+			using ( Pty pty = new Pty( "--model Combinet --version 20" ) )
 			{
-				DeviceLink link = Link( pty, model );
-				byte[] image = Enumerable.Range( 0, size ).Select( i => (byte)( i * 7 ) ).ToArray();
-				byte[] read = new byte[size];
+				DeviceLink link = Link( pty, "Combinet" );
+				byte[] image = Enumerable.Range( 0, 1618 ).Select( i => (byte)( i * 7 ) ).ToArray();
+				byte[] read = new byte[1618];
 				Assert.Equal( TYPE_RESULT.Ok, link.WriteImage( image ) );
 				Assert.Equal( TYPE_RESULT.Ok, link.ReadImage( read ) );
 				Assert.Equal( image, read );

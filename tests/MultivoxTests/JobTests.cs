@@ -447,7 +447,7 @@ namespace MultivoxTests
 		}
 
 		[Fact]
-		public void ComPortSearchLanguageMenuAboutAndUsbDriver()
+		public void ComPortSearchLanguageMenuAndAbout()
 		{
 			using ( DeviceOnPort device = new DeviceOnPort( 7, "--model Multivox --version 20" ) )
 			using ( ProgrammerWindow w = new ProgrammerWindow( new MainForm() ) )
@@ -476,8 +476,6 @@ namespace MultivoxTests
 				string version = null;
 				w.Expect( "InfoForm", f => { version = Get<Label>( f, "LabelVersion" ).Text; f.Close(); } );
 				w.Click( "MnuAbout" );
-				// Installing the USB driver runs devcon, a Windows tool: here it fails without a word.
-				w.Click( "MnuDriverUSBInst" );
 				w.Done();
 				Assert.Equal( "1.0.3.0", version );
 			}

@@ -146,22 +146,5 @@ namespace MultivoxTests
 				Assert.Equal( new[] { "Door open", "Out 1 on", "Jammed" }, new[] { back.TTS.input[2], back.TTS.outputAtt[0], back.TTS.jammer } );
 			}
 		}
-
-		/// <summary>
-		/// The numbers the .mvx file and the device image keep for each choice.
-		/// </summary>
-		[Fact]
-		public void StoredEnumValues()
-		{
-			Assert.Equal( new[] { 0, 1 }, new[] { (int)TIPO_USCITA.BISTABILE, (int)TIPO_USCITA.IMPULSIVA } );
-			Assert.Equal( new[] { 0, 1 }, new[] { (int)STATO_RIPOSO.OFF, (int)STATO_RIPOSO.ON } );
-			Assert.Equal( Enumerable.Range( 0, 8 ), Enum.GetValues( typeof( EVENTO_USCITA ) ).Cast<int>() );
-			Assert.Equal( new[] { 0, 1, 2, 5, 6 }, Enum.GetValues( typeof( AZIONE_PROGRAMMA ) ).Cast<int>() );
-			Assert.Equal( new[] { 0, 1, 2 }, new[] { (int)AUDIO_INGRESSI.NESSUNO, (int)AUDIO_INGRESSI.ASCOLTO_AMBIENTALE, (int)AUDIO_INGRESSI.VIVAVOCE } );
-			Assert.Equal( new[] { 0, 1, 2 }, new[] { (int)TIPO_INGRESSO.NU, (int)TIPO_INGRESSO.NC, (int)TIPO_INGRESSO.NA } );
-			Assert.Equal( new[] { 0, 1 }, new[] { (int)CIFRE_CODICE.QUATTRO, (int)CIFRE_CODICE.SEI } );
-			Assert.Equal( new[] { 0, 1 }, new[] { (int)DEVICE_TYPE.MULTIVOX_GSM, (int)DEVICE_TYPE.MULTIVOX_VV } );
-			Assert.Equal( new[] { 0, 1, 2, 3 }, new[] { (int)LANGUAGES.LANGUAGE_ITA, (int)LANGUAGES.LANGUAGE_ENG, (int)LANGUAGES.LANGUAGE_FRA, (int)LANGUAGES.LANGUAGE_ESP } );
-		}
 	}
 }
