@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -72,30 +71,9 @@ namespace Combinet_Programmer
 			info.Dispose();
 		}
 
-		/// <summary>
-		/// Installa il driver USB del combinatore con devcon (Windows); ogni errore è ignorato.
-		/// </summary>
 		private void btnInstDriver_Click(object sender, EventArgs e)
 		{
-			try
-			{
-				string percorsoeseguibile = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-				System.Diagnostics.ProcessStartInfo ss = new System.Diagnostics.ProcessStartInfo();
-				if (Globali.GetOSArchitecture().StartsWith("64"))
-					ss.FileName = Path.Combine(percorsoeseguibile, "devcon64.exe");
-				else
-					ss.FileName = Path.Combine(percorsoeseguibile, "devcon.exe");
-				string infdriver = "cmbxcdc.inf";
-				if (((Environment.OSVersion.Version.Major == 6) && (Environment.OSVersion.Version.Minor >= 2)) || (Environment.OSVersion.Version.Major > 6))
-					infdriver = "mchpcdc.inf";
-				ss.Arguments = "/r install \"" + Path.Combine(percorsoeseguibile, "DRIVER_USB\\") + infdriver + "\" \"USB\\VID_04D8&PID_000A\"";
-				if (Environment.OSVersion.Version.Major >= 6)
-					ss.Verb = "runas";
-				System.Diagnostics.Process.Start(ss);
-			}
-			catch (Exception)
-			{
-			}
+			UsbDriver.Install();
 		}
 
 		/// <summary>

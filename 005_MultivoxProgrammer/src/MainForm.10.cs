@@ -16,40 +16,7 @@ namespace Multivox_Programmer
     {
         private void btnInstDriver_Click(object sender, EventArgs e)
         {
-
-            // Any failure, such as a missing executable or a declined elevation prompt, is
-            // swallowed without notice.
-            try
-            {
-                //avvio devcon.exe
-                string percorsoeseguibile = Assembly.GetExecutingAssembly().Location;
-                 percorsoeseguibile = System.IO.Path.GetDirectoryName(percorsoeseguibile);
-                System.Diagnostics.ProcessStartInfo ss = new System.Diagnostics.ProcessStartInfo();
-
-
-                if (Globali.GetOSArchitecture().StartsWith("64"))
-                    ss.FileName = Path.Combine(percorsoeseguibile, "devcon64.exe");
-                else
-                    ss.FileName = Path.Combine(percorsoeseguibile, "devcon.exe");
-                string infdriver = "cmbxcdc.inf";
-                // Version 6.2 and later (Major 6 with Minor 2 or more, or Major above 6) gets
-                // mchpcdc.inf; older Windows gets cmbxcdc.inf.
-                if (((Environment.OSVersion.Version.Major == 6) && (Environment.OSVersion.Version.Minor >= 2)) || (Environment.OSVersion.Version.Major > 6))
-                    infdriver = "mchpcdc.inf";
-                // The inf path is quoted so a folder containing spaces stays one argument; the
-                // hardware ID is quoted because it contains "&".
-                ss.Arguments = "/r install \"" + Path.Combine(percorsoeseguibile, "DRIVER_USB\\") + infdriver + "\" \"USB\\VID_04D8&PID_000A\"";
-                // The runas verb asks for administrator rights, only on Major version 6 and later.
-                if (Environment.OSVersion.Version.Major >= 6)
-                    ss.Verb = "runas";
-                System.Diagnostics.Process.Start(ss);
-
-
-            }
-            catch (Exception)
-            {
-
-            }
+            UsbDriver.Install();
         }
     }
 }
