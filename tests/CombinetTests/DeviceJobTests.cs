@@ -17,33 +17,11 @@ namespace CombinetTests
 	{
 		const string Device = "--model Combinet --version 20";
 
-		/// <summary>
-		/// The window, its port set to the device's.
-		/// </summary>
-		static ProgrammerWindow Window( DeviceOnPort device )
-		{
-			ProgrammerWindow w = new ProgrammerWindow( new MainForm() );
-			Registry.CurrentUser.CreateSubKey( w.Key ).SetValue( "Serial Port", device.Number.ToString() );
-			w.Show();
-			return w;
-		}
-
-		/// <summary>
-		/// Presses button on f, then runs the window until f's closeButton is enabled again, which
-		/// the dialogs do when the device operation ends; returns the status text then.
-		/// </summary>
-		static string Run( ProgrammerWindow w, Form f, string button, string closeButton, string status )
-		{
-			Press( f, button );
-			w.Until( () => Get<Button>( f, closeButton ).Enabled );
-			return Get<Label>( f, status ).Text;
-		}
-
 		[Fact]
 		public void WritesTheFormToTheDeviceAndReadsItBack()
 		{
 			using ( DeviceOnPort device = new DeviceOnPort( 57, Device ) )
-			using ( ProgrammerWindow w = Window( device ) )
+			using ( ProgrammerWindow w = OnDevice( new MainForm(), device ) )
 			{
 				TextBox[] sms = Get<TextBox[]>( w.Form, "TextBoxMessaggio" );
 				// A new device holds its factory configuration.
@@ -75,7 +53,7 @@ namespace CombinetTests
 		public void SetsAndReadsTheDeviceClock()
 		{
 			using ( DeviceOnPort device = new DeviceOnPort( 57, Device ) )
-			using ( ProgrammerWindow w = Window( device ) )
+			using ( ProgrammerWindow w = OnDevice( new MainForm(), device ) )
 			{
 				string synced = null, read = null;
 				w.Expect( "ClockSettings", f =>
@@ -95,7 +73,7 @@ namespace CombinetTests
 		public void ProgramsRemotelyThroughTheDevice()
 		{
 			using ( DeviceOnPort device = new DeviceOnPort( 57, Device ) )
-			using ( ProgrammerWindow w = Window( device ) )
+			using ( ProgrammerWindow w = OnDevice( new MainForm(), device ) )
 			{
 				string status = null;
 				w.Expect( "RemoteForm", f =>
@@ -117,7 +95,7 @@ namespace CombinetTests
 		public void VerifiesAndWritesTheVoiceMessages()
 		{
 			using ( DeviceOnPort device = new DeviceOnPort( 57, Device ) )
-			using ( ProgrammerWindow w = Window( device ) )
+			using ( ProgrammerWindow w = OnDevice( new MainForm(), device ) )
 			{
 				string before = null, written = null, after = null;
 				w.Expect( "MessageForm", f =>
@@ -140,7 +118,7 @@ namespace CombinetTests
 		public void RecordsAMessageWithTheTtsDialogAndSendsIt()
 		{
 			using ( DeviceOnPort device = new DeviceOnPort( 57, Device ) )
-			using ( ProgrammerWindow w = Window( device ) )
+			using ( ProgrammerWindow w = OnDevice( new MainForm(), device ) )
 			{
 				w.Expect( "Save the programming?", DialogResult.Yes );
 				w.Click( "MnuSave" );

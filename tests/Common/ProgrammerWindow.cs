@@ -123,6 +123,28 @@ namespace ProgrammerTests
 			Get<Button>( f, button ).PerformClick();
 		}
 
+		/// <summary>
+		/// The window of form, its serial port set to the device stand-in's, shown.
+		/// </summary>
+		public static ProgrammerWindow OnDevice( Form form, DeviceOnPort device )
+		{
+			ProgrammerWindow w = new ProgrammerWindow( form );
+			Registry.CurrentUser.CreateSubKey( w.Key ).SetValue( "Serial Port", device.Number.ToString() );
+			w.Show();
+			return w;
+		}
+
+		/// <summary>
+		/// Presses button on the dialog f, then runs the window until f's doneButton is enabled
+		/// again, which the dialogs do when the device operation ends; returns what label then shows.
+		/// </summary>
+		public static string Run( ProgrammerWindow w, Form f, string button, string doneButton, string label )
+		{
+			Press( f, button );
+			w.Until( () => Get<Button>( f, doneButton ).Enabled );
+			return Get<Label>( f, label ).Text;
+		}
+
 		public static T Get<T>( object o, string field )
 		{
 			return (T)Field( o, field ).GetValue( o );

@@ -299,22 +299,11 @@ namespace MultivoxTests
 			}
 		}
 
-		/// <summary>
-		/// The window on a test registry key whose serial port is the stand-in's.
-		/// </summary>
-		static ProgrammerWindow OnDevice( DeviceOnPort device )
-		{
-			ProgrammerWindow w = new ProgrammerWindow( new MainForm() );
-			Registry.CurrentUser.CreateSubKey( w.Key ).SetValue( "Serial Port", device.Number.ToString() );
-			w.Show();
-			return w;
-		}
-
 		[Fact]
 		public void WritesTheDeviceWithItsVoiceSetAndReadsItBack()
 		{
 			using ( DeviceOnPort device = new DeviceOnPort( 7, "--model Multivox --version 20" ) )
-			using ( ProgrammerWindow w = OnDevice( device ) )
+			using ( ProgrammerWindow w = OnDevice( new MainForm(), device ) )
 			{
 				TextBox[] sms = Get<TextBox[]>( w.Form, "TextBoxMessaggio" );
 				// A new device holds its factory configuration.
@@ -348,28 +337,17 @@ namespace MultivoxTests
 			}
 		}
 
-		/// <summary>
-		/// Presses a dialog's button and runs the messages until the button is given back; returns
-		/// what the label then shows.
-		/// </summary>
-		static string Run( ProgrammerWindow w, Form f, string button, string label )
-		{
-			Press( f, button );
-			w.Until( () => Get<Button>( f, button ).Enabled );
-			return Get<Label>( f, label ).Text;
-		}
-
 		[Fact]
 		public void ReadsAndSetsTheClockAndProgramsARemoteDialler()
 		{
 			using ( DeviceOnPort device = new DeviceOnPort( 7, "--model Multivox --version 20" ) )
-			using ( ProgrammerWindow w = OnDevice( device ) )
+			using ( ProgrammerWindow w = OnDevice( new MainForm(), device ) )
 			{
 				string read = null, set = null, sent = null;
 				w.Expect( "ClockSettings", f =>
 				{
-					read = Run( w, f, "ButtonRead", "LabelClock" );
-					set = Run( w, f, "ButtonSync", "LabelClock" );
+					read = Run( w, f, "ButtonRead", "ButtonRead", "LabelClock" );
+					set = Run( w, f, "ButtonSync", "ButtonSync", "LabelClock" );
 					f.Close();
 				} );
 				w.Click( "MnuClockSettings" );
@@ -382,7 +360,7 @@ namespace MultivoxTests
 				w.Expect( "RemoteForm", f =>
 				{
 					Get<TextBox>( f, "TextCode" ).Text = "1234";
-					sent = Run( w, f, "ButtonSend", "LabelStatus" );
+					sent = Run( w, f, "ButtonSend", "ButtonSend", "LabelStatus" );
 					f.Close();
 				} );
 				w.Click( "MnuRemoteProg" );
@@ -396,16 +374,16 @@ namespace MultivoxTests
 		public void VerifiesAndWritesTheVoiceMessagesAndSendsARecordedOne()
 		{
 			using ( DeviceOnPort device = new DeviceOnPort( 7, "--model Multivox --version 20" ) )
-			using ( ProgrammerWindow w = OnDevice( device ) )
+			using ( ProgrammerWindow w = OnDevice( new MainForm(), device ) )
 			{
 				string before = null, written = null, after = null;
 				w.Expect( "MessageForm", f =>
 				{
-					before = Run( w, f, "ButtonVerify", "LabelStatus" );
+					before = Run( w, f, "ButtonVerify", "ButtonVerify", "LabelStatus" );
 					Get<ComboBox>( f, "ComboLanguage" ).SelectedIndex = 2;
 					w.Expect( "will be replaced", DialogResult.Yes );
-					written = Run( w, f, "ButtonProgram", "LabelStatus" );
-					after = Run( w, f, "ButtonVerify", "LabelStatus" );
+					written = Run( w, f, "ButtonProgram", "ButtonProgram", "LabelStatus" );
+					after = Run( w, f, "ButtonVerify", "ButtonVerify", "LabelStatus" );
 					f.Close();
 				} );
 				w.Click( "MnuProgramSpeech" );
@@ -434,7 +412,7 @@ namespace MultivoxTests
 						Press( tts, "BtnSalvaChiudi" );
 					} );
 					Press( f, "ButtonTTS" );
-					sent = Run( w, f, "ButtonSend", "LabelStatus" );
+					sent = Run( w, f, "ButtonSend", "ButtonSend", "LabelStatus" );
 					f.Close();
 				} );
 				w.Click( "MnuRecSpeech" );
