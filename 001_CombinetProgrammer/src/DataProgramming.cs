@@ -802,7 +802,7 @@ namespace Combinet_Programmer
                     ClipNumbers[i].ClipOutput[j] = (buffer[915 + i * 17 + 16] & b) > 0 ? true : false;
                 }
             }
-            if (datiJammer != null)
+            if (datiJammer != null && buffer.Length >= 1459 + 135 + 8 + 16)
             {
                 string aus = "";
                 for (int i = 0; i < 16; i++)

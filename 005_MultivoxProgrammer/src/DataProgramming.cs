@@ -535,7 +535,7 @@ public class DataProgramming
 	public void Deserialize(byte[] buffer)
 	{
 		// Buffers shorter than 1950 bytes are ignored and leave the object unchanged; the jammer
-		// block still reads up to 2073, so a buffer between 1950 and 2073 bytes throws there.
+		// block, up to 2073, is read only from a whole image.
 		if(buffer.Length<1950) return;
 
 		for(int i=0;i<this.NumeriTelefonici.Length;i++)
@@ -918,7 +918,7 @@ public class DataProgramming
         // TELECOMANDO JAMMER VIA SMS
         //****************************************************
         // Verifica dell'esistenza dei parametri JAMMER
-        if (datiJammer != null)
+        if (datiJammer != null && buffer.Length >= 2074)
         {
             string  tmpStr = "";
             for (int i = 0; i < 16; i++)
