@@ -308,9 +308,9 @@ namespace Combinet_Programmer
 					TableLayoutMessaggio[i].RowStyles.Add(new RowStyle(objRiga.SizeType,objRiga.Height));
 				}
 				TableLayoutMessaggio[i].Size = TableLayoutMessaggio0.Size;
-				// The row's textbox and label are added at column i of the copied layout.
-				TableLayoutMessaggio[i].Controls.Add(TextBoxMessaggio[i], i, 1);
-				TableLayoutMessaggio[i].Controls.Add(LabelMessaggio[i], i, 0);
+				// The row's textbox and label are added at column 0 of the copied layout.
+				TableLayoutMessaggio[i].Controls.Add(TextBoxMessaggio[i], 0, 1);
+				TableLayoutMessaggio[i].Controls.Add(LabelMessaggio[i], 0, 0);
 				
 				TableLayoutMessage.Controls.Add(TableLayoutMessaggio[i], 0, i);
 			}

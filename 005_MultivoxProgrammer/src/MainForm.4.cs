@@ -346,8 +346,8 @@ namespace Multivox_Programmer
                     this.TableLayoutMessaggio[i].RowStyles.Add(new RowStyle(rowStyle.SizeType, rowStyle.Height));
 
                 this.TableLayoutMessaggio[i].Size = TableLayoutMessaggio0.Size;
-                this.TableLayoutMessaggio[i].Controls.Add(this.TextBoxMessaggio[i], i, 1);
-                this.TableLayoutMessaggio[i].Controls.Add(this.LabelMessaggio[i], i, 0);
+                this.TableLayoutMessaggio[i].Controls.Add(this.TextBoxMessaggio[i], 0, 1);
+                this.TableLayoutMessaggio[i].Controls.Add(this.LabelMessaggio[i], 0, 0);
                 this.TableLayoutMessage.Controls.Add(this.TableLayoutMessaggio[i], 0, i);
             }
 
