@@ -748,8 +748,9 @@ namespace Combinet_Programmer
             {
                 // The text is parsed as an integer before formatting, so the padding is numeric on
                 // the left, unlike the right padding applied to the codes.
-                int i = int.Parse(TextBoxId.Text);
-                TextBoxId.Text = string.Format("{0:d6}", i);
+                int i;
+                if (int.TryParse(TextBoxId.Text, out i))
+                    TextBoxId.Text = string.Format("{0:d6}", i);
             }
         }
 

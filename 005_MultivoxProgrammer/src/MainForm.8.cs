@@ -964,10 +964,11 @@ namespace Multivox_Programmer
 
 			if (TextBoxId.Text.Length < 6)
 			{
-				// Pads with leading zeros to six digits: "42" becomes "000042". Int32.Parse throws
-				// if the text is not a whole number.
-				int a = Int32.Parse(TextBoxId.Text);
-				TextBoxId.Text = string.Format("{0:d6}", a);
+				// Pads with leading zeros to six digits: "42" becomes "000042". Text that is not a
+				// whole number is left as it is.
+				int a;
+				if (Int32.TryParse(TextBoxId.Text, out a))
+					TextBoxId.Text = string.Format("{0:d6}", a);
 			}
 		}
         /***************************************************************/
