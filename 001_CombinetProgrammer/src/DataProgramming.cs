@@ -644,15 +644,15 @@ namespace Combinet_Programmer
                 this[i].AccessoRemoto = (buffer[i * 19 + 18] & 1) > 0 ? true : false;
             }
             // Each digit byte is turned back into a character by adding 48, the reverse of
-            // Serialize. For example, bytes 1,2,3,4,5,6 become "123456". The code is read without
-            // stopping at 0xFF.
+            // Serialize. For example, bytes 1,2,3,4,5,6 become "123456". The code ends at the first
+            // 0xFF.
             Code code = new Code();
             di = new char[6];
-            for (int i = 0; i < di.Length; i++)
+            for (int i = 0; i < di.Length && buffer[171 + i] != 255; i++)
                 di[i] = (char)(buffer[171 + i] + 48);
             code.CodiceTecnico = new string(di).Trim(new char[] { '\0' });
             di = new char[6];
-            for (int i = 0; i < di.Length; i++)
+            for (int i = 0; i < di.Length && buffer[177 + i] != 255; i++)
                 di[i] = (char)(buffer[177 + i] + 48);
             code.CodiceUtente = new string(di).Trim(new char[] { '\0' });
             Codici = code;

@@ -584,10 +584,10 @@ public class DataProgramming
 
 		Code c=new Code();
 		char[] ct=new char[6];
-		for(int i=0;i<ct.Length;i++) ct[i]=(char)(buffer[372+i]+0x30);
+		for(int i=0;i<ct.Length;i++) { if(buffer[372+i]==255) break; ct[i]=(char)(buffer[372+i]+0x30); }
 		c.CodiceTecnico=new string(ct).Trim(new char[]{(char)0});
 		ct=new char[6];
-		for(int i=0;i<ct.Length;i++) ct[i]=(char)(buffer[378+i]+0x30);
+		for(int i=0;i<ct.Length;i++) { if(buffer[378+i]==255) break; ct[i]=(char)(buffer[378+i]+0x30); }
 		c.CodiceUtente=new string(ct).Trim(new char[]{(char)0});
 		this.Codici=c;
 
