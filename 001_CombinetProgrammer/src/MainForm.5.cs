@@ -598,8 +598,8 @@ namespace Combinet_Programmer
                     string data_version = xmltextr.GetAttribute("ver");
                     if (data_version != null)
                     {
-                        // A non-numeric "ver" attribute throws FormatException. That is not an
-                        // XmlException, so it passes the catch below.
+                        // A non-numeric "ver" attribute throws FormatException, which the catch
+                        // below reports as an invalid file.
                         int ver = Int32.Parse(data_version);
                     }
                     DataProgramming dp = new DataProgramming();
@@ -612,8 +612,10 @@ namespace Combinet_Programmer
                 }
                 else throw new XmlException("Versione di file non corretta.");
             }
-            catch (XmlException)
+            catch (Exception ex)
             {
+                if (!(ex is XmlException || ex is FormatException || ex is IndexOutOfRangeException))
+                    throw;
                 string msg = "Attenzione! Formato file di programmazione non valido\r\n";
                 MessageBox.Show(msg, "Avviso", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 xmltextr.Close();

@@ -261,7 +261,8 @@ namespace Multivox_Programmer {
                 if (xmlr.Name == "data" && xmlr.IsStartElement() && !xmlr.IsEmptyElement) { // data
                     string data_ver = xmlr.GetAttribute("ver");
                     // A missing "ver" means device type 0. A value that is not a number makes
-                    // int.Parse throw FormatException, which the catch here does not handle.
+                    // int.Parse throw FormatException, which the catch here reports as an invalid
+                    // file.
                     int data_ver_int = (data_ver == null) ? 0 : int.Parse(data_ver);
                     // The device type is set before the rest of the data is read, and stays set
                     // even if loading later fails.
@@ -281,7 +282,10 @@ namespace Multivox_Programmer {
                 }
                 xmlr.Close();
 
-            } catch (XmlException) {
+            } catch (Exception ex) {
+                if (!(ex is XmlException || ex is FormatException || ex is IndexOutOfRangeException)) {
+                    throw;
+                }
 
                 string messaggio = "Attenzione! Formato file di programmazione non valido\r\n";
 
