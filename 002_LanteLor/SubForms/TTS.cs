@@ -313,6 +313,7 @@ namespace LanteLor.SubForms
         private bool inStop;
         private string lang = "it";
         private Thread thGoogle;
+        private bool downloadFallito;
         public SpeechLib.SpVoice vox;
         private double myVol = 100;
 
@@ -357,10 +358,11 @@ namespace LanteLor.SubForms
             // tts must be set before the selections below, since each change handler writes the
             // new value back into it.
             this.tts = tts;
-            // These setters throw if a stored value is out of range: a voice index beyond the
-            // installed voices, a speed outside -10..10, or a volume outside 0..100.
+            // These setters throw if a stored value is out of range: a speed outside -10..10, or a
+            // volume outside 0..100. A voice index beyond the installed voices falls back to the
+            // first voice, or to no selection when none is installed.
             this.cbEngine.SelectedIndex = tts.Motore;
-            this.cbVoce.SelectedIndex = tts.Voci;
+            this.cbVoce.SelectedIndex = tts.Voci < this.cbVoce.Items.Count ? tts.Voci : (this.cbVoce.Items.Count > 0 ? 0 : -1);
             this.cbGoogle.SelectedIndex = tts.Lingua;
             this.slVol1.Value = tts.Volume;
             this.slSpeed.Value = tts.Velocita;
@@ -769,9 +771,9 @@ namespace LanteLor.SubForms
                         return;
                     }
 
-                    // One request per piece. Spaces become '+' and '?' is URL-encoded. Responses
-                    // are appended to mp3s in piece order.
-                    string urlTTS = string.Format("http://translate.google.com/translate_tts?ie=UTF-8&tl={0}&q={1}", lang, s.Replace("   ", "+").Replace("  ", "+").Replace(" ", "+").Replace("?", HttpUtility.UrlEncode("?")));
+                    // One request per piece. The piece is URL-encoded, spaces becoming '+'.
+                    // Responses are appended to mp3s in piece order.
+                    string urlTTS = string.Format("http://translate.google.com/translate_tts?ie=UTF-8&tl={0}&q={1}", lang, HttpUtility.UrlEncode(s.Replace("   ", " ").Replace("  ", " ")));
                     using (WebClient wc = new WebClient())
                     {
                         mp3s.Add(wc.DownloadData(urlTTS));
@@ -779,7 +781,7 @@ namespace LanteLor.SubForms
                 }
                 Cursors_Arrow();
             }
-            catch (Exception) { Cursors_Arrow(); }
+            catch (Exception) { downloadFallito = true; mp3s.Clear(); Cursors_Arrow(); }
         }
 
         private void SalvaGoogleTH(string _audioFilename, int MaxWavSize)
@@ -914,14 +916,15 @@ namespace LanteLor.SubForms
                 byte[] bytes = new byte[wf.AverageBytesPerSecond * 4];
                 int len;
                 int wSize = 0;
-                // The cap is tested before each read, so the last buffer can carry the written
-                // data past it by up to one buffer.
+                // The cap is tested before each read, and the last buffer is cut so the written
+                // data stops at it.
                 while (wSize < maxWavSize)
                 {
                     len = stream.Read(bytes, 0, bytes.Length);
                     data.Bytes = bytes;
                     if (len == 0 || wSize > stream.Length)
                         break;
+                    len = Math.Min(len, maxWavSize - wSize);
                     wSize += len;
                     if (wSize > stream.Length)
                         len -= (int)(wSize - stream.Length);
@@ -960,8 +963,10 @@ namespace LanteLor.SubForms
 
         private void BtnCrea_Click(object sender, EventArgs e)
         {
+            downloadFallito = false;
             SelTTS(true);
-            MessageBox.Show(this.MainForm.GetLabel("MsgAudioOk"));
+            if (!downloadFallito)
+                MessageBox.Show(this.MainForm.GetLabel("MsgAudioOk"));
         }
 
         private void txtTTS_TextChanged(object sender, EventArgs e)
