@@ -123,6 +123,8 @@ namespace CombinetTests
 				w.Expect( "Save the programming?", DialogResult.Yes );
 				w.Click( "MnuSave" );
 				string status = null;
+				// Some twenty seconds of speech, twice what a message may hold.
+				string text = "Intruder in zone two." + string.Concat( System.Linq.Enumerable.Repeat( " Intruder in zone two.", 14 ) );
 				w.Expect( "RecForm", f =>
 				{
 					Get<ListBox>( f, "ListMessages" ).SelectedIndex = 1;
@@ -132,7 +134,7 @@ namespace CombinetTests
 				} );
 				w.Expect( "TTS", f =>
 				{
-					Get<TextBox>( f, "txtTTS" ).Text = "Intruder in zone two";
+					Get<TextBox>( f, "txtTTS" ).Text = text;
 					Press( f, "BtnCrea" );
 					Press( f, "BtnSalvaChiudi" );
 				} );
@@ -142,11 +144,14 @@ namespace CombinetTests
 				Assert.Equal( "Recorded message sent.", status );
 				Assert.Contains( "message 1:", device.Log );
 				Assert.EndsWith( "*", w.Form.Text );
+				// The file holds the ten seconds of the cap, 10000 units of 16 bytes, and no more.
+				using ( NAudio.Wave.WaveFileReader wav = new NAudio.Wave.WaveFileReader( Directory.GetFiles( Path.Combine( w.Folder, "Audio" ), "*.wav", SearchOption.AllDirectories )[0] ) )
+					Assert.Equal( 10000 * 16, wav.Length );
 
 				w.Expect( "Save the programming?", DialogResult.Yes );
 				w.Click( "MnuSave" );
 				w.Done();
-				Assert.Contains( "<inp-2>Intruder in zone two</inp-2>", File.ReadAllText( Path.Combine( w.Folder, "User", "000001.cbt" ) ) );
+				Assert.Contains( "<inp-2>" + text + "</inp-2>", File.ReadAllText( Path.Combine( w.Folder, "User", "000001.cbt" ) ) );
 			}
 		}
 

@@ -77,6 +77,15 @@ namespace MultivoxTests
 				w.Done();
 				Assert.Contains( "Neri", File.ReadAllText( Path.Combine( w.Folder, "User", "000002.mvx" ) ) );
 
+				// A file whose data version isn't a number is reported as not valid.
+				string neri = Path.Combine( w.Folder, "User", "000002.mvx" );
+				File.WriteAllText( neri, File.ReadAllText( neri ).Replace( "ver=\"", "ver=\"x" ) );
+				w.Expect( "OpenDialogForm", f => { ListBox files = Get<ListBox>( f, "ListFiles" ); files.SelectedIndex = files.FindString( "000002" ); Press( f, "ButtonOk" ); } );
+				w.Expect( "non valido", DialogResult.OK );
+				w.Click( "MnuOpen" );
+				w.Done();
+				Assert.Equal( "Neri", name.Text );
+
 				name.Text = "Gialli";
 				w.Expect( "changed. Save", DialogResult.Yes );
 				w.Expect( "Save the programming?", DialogResult.Yes );
@@ -115,7 +124,9 @@ namespace MultivoxTests
 				Assert.False( voice[1].Checked );
 
 				w.Click( "MnuMessaggiSMS" );
-				Get<TextBox[]>( w.Form, "TextBoxMessaggio" )[2].Text = "Fire!";
+				TextBox[] messages = Get<TextBox[]>( w.Form, "TextBoxMessaggio" );
+				Assert.Equal( 0, Get<TableLayoutPanel[]>( w.Form, "TableLayoutMessaggio" )[3].GetColumn( messages[3] ) );
+				messages[2].Text = "Fire!";
 
 				w.Click( "MnuOpzioniLinee" );
 				Get<NumericUpDown>( w.Form, "UpDownRitardoAnomaliaGsm" ).Value = 7;
