@@ -1,6 +1,6 @@
 /*
  * Stand-in for the GSM dialler device, which can't be had here. It answers the device link
- * (002_LanteLor/src/DeviceLink.cs, where the protocol is described) on stdin/stdout, e.g.
+ * (LanteLor/src/DeviceLink.cs, where the protocol is described) on stdin/stdout, e.g.
  *   socat pty,link=COM5,raw,echo=0 EXEC:"mono DeviceStandIn.exe --model Combinet --version 20"
  * Options: --model Combinet|Multivox, --version N (20 is "2.0"), --silent (never answers),
  * --answer-as MODEL (identifies as another model). The SMS it would send go to stderr.

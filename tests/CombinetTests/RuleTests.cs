@@ -116,8 +116,8 @@ namespace CombinetTests
 		[Fact]
 		public void EachLanguageFileHoldsEveryKeyTheCodeReads()
 		{
-			string[] sources = Directory.GetFiles( Path.Combine( Root(), "001_CombinetProgrammer", "src" ), "*.cs", SearchOption.AllDirectories )
-				.Concat( Directory.GetFiles( Path.Combine( Root(), "002_LanteLor", "SubForms" ), "*.cs" ) ).ToArray();
+			string[] sources = Directory.GetFiles( Path.Combine( Root(), "Combinet_Programmer", "src" ), "*.cs", SearchOption.AllDirectories )
+				.Concat( Directory.GetFiles( Path.Combine( Root(), "LanteLor", "SubForms" ), "*.cs" ) ).ToArray();
 			string[] keys = sources.SelectMany( f => Regex.Matches( File.ReadAllText( f ), @"(?:GetLabel|GetT)\(""(\w+)""\)|LabelCollection\[""(\w+)""\]" ).Cast<Match>() )
 				.Select( m => m.Groups[1].Value + m.Groups[2].Value ).Distinct().ToArray();
 			Assert.True( keys.Length > 200 );
