@@ -14,7 +14,7 @@ using Xunit;
 namespace MultivoxTests
 {
 	/// <summary>
-	/// The jobs of issue 5, each through MainForm as Program.Main creates it.
+	/// The program's jobs, each through MainForm as Program.Main creates it.
 	/// </summary>
 	public class JobTests
 	{
