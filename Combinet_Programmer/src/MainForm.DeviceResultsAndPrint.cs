@@ -38,9 +38,9 @@ namespace Combinet_Programmer
 			if (e.TypeEvent == TYPE_EVENT.ReadLanguage && e.TypeResult == TYPE_RESULT.Ok)
 			{
 				String lang = Encoding.ASCII.GetString(programmer.Buffer);
-				int par = ConvertLanguage(lang);
-				bool change = (Language != par);
-				Invoke(new DelegateBoolIntParameter(StartDeviceProgram), change, par);
+				int deviceLanguage = ConvertLanguage(lang);
+				bool change = (Language != deviceLanguage);
+				Invoke(new DelegateBoolIntParameter(StartDeviceProgram), change, deviceLanguage);
 				return;
 			}
 
@@ -193,7 +193,7 @@ namespace Combinet_Programmer
 						{
 							// A failed language verify must block the following message
 							// programming step in the message window.
-							Invoke(new DelegateVoidParameter(messageForm.DisableProgam));
+							Invoke(new DelegateVoidParameter(messageForm.DisableProgram));
 						}
 					}
 				}
@@ -257,7 +257,7 @@ namespace Combinet_Programmer
 						Invoke(new DelegateVoidParameter(messageForm.TimeoutError_Programming));
 						if (e.TypeEvent == TYPE_EVENT.LanguageVerify)
 						{
-							Invoke(new DelegateVoidParameter(messageForm.DisableProgam));
+							Invoke(new DelegateVoidParameter(messageForm.DisableProgram));
 						}
 					}
 				}
@@ -341,7 +341,7 @@ namespace Combinet_Programmer
 					if (!messageForm.IsDisposed)
 					{
 						Invoke(new DelegateVoidParameter(messageForm.Error_Verify));
-						Invoke(new DelegateVoidParameter(messageForm.DisableProgam));
+						Invoke(new DelegateVoidParameter(messageForm.DisableProgram));
 					}
 				}
 				else if (e.TypeEvent == TYPE_EVENT.RemoteProgramming)

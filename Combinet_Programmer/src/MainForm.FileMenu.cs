@@ -318,7 +318,7 @@ namespace Combinet_Programmer
         /// example, with 000001 and 000003 present it returns 2. Returns 1 when no numeric files
         /// exist, and 0 only if every id below 999999 is taken.
         /// </summary>
-        private int GetLastId()
+        private int GetFirstFreeId()
         {
             string[] pFile = Directory.GetFiles(this.UserDir, "*.cbt");
             if (pFile.Length == 0) return 1;
@@ -364,7 +364,7 @@ namespace Combinet_Programmer
             if (dr == DialogResult.Yes)
             {
                 this.Text = string.Format("{0} - [ {1} ]", this.GetLabel("LblCaption"), this.MnuNew.Text);
-                int id = GetLastId();
+                int id = GetFirstFreeId();
                 TextBoxId.Text = string.Format("{0:d6}", id);
                 dp.Titolo = "";
                 dp.Nome = "";
@@ -423,7 +423,7 @@ namespace Combinet_Programmer
             SetFields(dp);
             // The displayed id is formatted as six digits, for example 7 becomes "000007". This
             // matches the zero-padded file names.
-            int id = GetLastId();
+            int id = GetFirstFreeId();
             TextBoxId.Text = string.Format("{0:d6}", id);
             bNewFile = true;
             id_user = "";

@@ -238,7 +238,7 @@ namespace LanteLor.SubForms
 		/// <summary>
 		/// Called after a failed verify, so that no set is written to a device not checked.
 		/// </summary>
-		public void DisableProgam()
+		public void DisableProgram()
 		{
 			ButtonProgram.Enabled = false;
 		}

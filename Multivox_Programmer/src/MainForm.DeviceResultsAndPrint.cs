@@ -117,9 +117,9 @@ namespace Multivox_Programmer
             if (e.TypeEvent == TYPE_EVENT.ReadLanguage && e.TypeResult == TYPE_RESULT.Ok)
             {
                 String lang = Encoding.ASCII.GetString(programmer.Buffer);
-                int par = ConvertLanguage(lang);
-                bool change = (Language != par);
-                Invoke(new DelegateBoolIntParameter(StartDeviceProgram), change, par);
+                int deviceLanguage = ConvertLanguage(lang);
+                bool change = (Language != deviceLanguage);
+                Invoke(new DelegateBoolIntParameter(StartDeviceProgram), change, deviceLanguage);
                 return;
             }
 
@@ -251,7 +251,7 @@ namespace Multivox_Programmer
                         // A failed verify blocks the message programming that would follow it.
                         if (e.TypeEvent == TYPE_EVENT.LanguageVerify)
                         {
-                            Invoke(new DelegateVoidParameter(messageForm.DisableProgam));
+                            Invoke(new DelegateVoidParameter(messageForm.DisableProgram));
                         }
                     }
                 }
@@ -332,7 +332,7 @@ namespace Multivox_Programmer
                     if (!messageForm.IsDisposed)
                     {
                         Invoke(new DelegateVoidParameter(messageForm.Error_Verify));
-                        Invoke(new DelegateVoidParameter(messageForm.DisableProgam));
+                        Invoke(new DelegateVoidParameter(messageForm.DisableProgram));
                     }
                 }
                 else if (e.TypeEvent == TYPE_EVENT.RemoteProgramming)

@@ -739,7 +739,7 @@ namespace Multivox_Programmer
 		/// Returns the smallest unused positive id, not the highest plus one. With files 000001,
 		/// 000002 and 000004, it returns 3. A missing folder entry frees its id again.
 		/// </summary>
-		private int GetLastId()
+		private int GetFirstFreeId()
 		{
 			//Estraggo i files
 			string[] files = System.IO.Directory.GetFiles(this.UserDir, "*.mvx");
@@ -796,7 +796,7 @@ namespace Multivox_Programmer
 				// hands-free suffix would be added twice.
 				this.Text = string.Format("{0} - [ {1} ]",this.GetLabel("LblCaption"), MnuNew.Text);
 				
-				int newId = this.GetLastId();
+				int newId = this.GetFirstFreeId();
 				this.TextBoxId.Text = string.Format("{0:d6}", newId);
 				
 				// Only customer details are cleared. All device programming stays, so the copy
@@ -875,7 +875,7 @@ namespace Multivox_Programmer
 			
 			this.SetFields(dp);				
 			// The id is picked after SetFields so the proposed id is the one left in the text box.
-			int newId = this.GetLastId();
+			int newId = this.GetFirstFreeId();
 			this.TextBoxId.Text = string.Format("{0:d6}", newId);
 			this.bNewFile = true;
 			this.id_user = "";				
