@@ -37,7 +37,7 @@ namespace LanteLor.SubForms
         private System.Windows.Forms.TextBox txtTTS;
         private System.Windows.Forms.Button BtnCrea;
         private System.Windows.Forms.Button BtnSalvaChiudi;
-        private TextChangedTTSEventHandler t;
+        private TextChangedTTSEventHandler textChangedTTS;
 
         #region FrameworkCode
         protected override void Dispose(bool disposing)
@@ -299,9 +299,9 @@ namespace LanteLor.SubForms
         public event TextChangedTTSEventHandler TextChangedTTSEvent
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add { t += value; }
+            add { textChangedTTS += value; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove { t -= value; }
+            remove { textChangedTTS -= value; }
         }
         #endregion FrameworkCode
 
@@ -337,7 +337,7 @@ namespace LanteLor.SubForms
             this.MaxWavSize = MaxWavSize;
             // Fills cbVoce, so it must follow InitializeComponent. If SAPI cannot be created, vox
             // stays null, the voice list stays empty and the failure is swallowed.
-            New1();
+            CaricaVoci();
             // Labels
             this.lblMotore.Text = MainForm.GetLabel("lblMotore");
             this.lblVoce.Text = MainForm.GetLabel("lblVoce");
@@ -449,15 +449,14 @@ namespace LanteLor.SubForms
                 // è di google
                 Cursor = Cursors.WaitCursor;
                 inStop = false;
-                string[] cc = PreparaTesto(txtTTS.Text);
+                string[] pezzi = PreparaTesto(txtTTS.Text);
 
                 // This synchronous path is used by BtnCrea so the confirmation message appears
                 // only after the file is written. Otherwise the download runs on a background
                 // thread that does not keep the process alive.
                 if (aspetta)
                 {
-                    object[] oo = {cc, pathSalva, MaxWavSize };
-                    DownloadSalvaGoogleTH(oo);
+                    DownloadSalvaGoogleTH(new object[] { pezzi, pathSalva, MaxWavSize });
                     return;
                 }
 
@@ -467,7 +466,7 @@ namespace LanteLor.SubForms
                 this.thGoogle.Name = "Google-TTS";
                 this.thGoogle.IsBackground = true;
                 this.thGoogle.Priority = ThreadPriority.Normal;
-                this.thGoogle.Start(new object[] { cc, pathSalva, MaxWavSize });
+                this.thGoogle.Start(new object[] { pezzi, pathSalva, MaxWavSize });
             }
            else if (cbVoce.Visible == vuoiWav)
            {
@@ -558,7 +557,7 @@ namespace LanteLor.SubForms
                 if (this.cbVoce.SelectedIndex >= 0)
                 {
                     // Relies on cbVoce listing voices in the same order GetVoices returns them in
-                    // New1.
+                    // CaricaVoci.
                     vox.Voice = vox.GetVoices("", "").Item(this.cbVoce.SelectedIndex);
                 }
             }
@@ -600,7 +599,7 @@ namespace LanteLor.SubForms
         }
 
 
-        public void New1()
+        public void CaricaVoci()
         {
             try
             {
@@ -630,7 +629,7 @@ namespace LanteLor.SubForms
                 inStop = false;
                 // Each new creation starts from an empty download list.
                 this.mp3s.Clear();
-                ArrayList oErr = new ArrayList();
+                ArrayList testi = new ArrayList();
                 string s = txt;
                 // Spells out the company suffix in Italian so the engine reads it as letters.
                 s = s.Replace("s.r.l.", "esse erre elle").Replace("S.r.l.", "esse erre elle").Replace("S.R.L.", "esse erre elle");
@@ -662,7 +661,7 @@ namespace LanteLor.SubForms
                                     string wt = string.Empty;
                                     if (ws.Length == 1)
                                     {
-                                        oErr.Add(vv[j].Substring(0, 103));
+                                        testi.Add(vv[j].Substring(0, 103));
                                     }
                                     else
                                     {
@@ -674,7 +673,7 @@ namespace LanteLor.SubForms
                                                 {
                                                     wt = wt.Trim().Substring(0, 103);
                                                 }
-                                                oErr.Add(wt.Trim());
+                                                testi.Add(wt.Trim());
                                                 wt = ws[w];
                                             }
                                             else
@@ -686,21 +685,21 @@ namespace LanteLor.SubForms
                                         {
                                             wt = wt.Trim().Substring(0, 103);
                                         }
-                                        oErr.Add(wt.Trim());
+                                        testi.Add(wt.Trim());
                                     }
                                 }
                                 else
                                 {
-                                    oErr.Add(vv[j]);
+                                    testi.Add(vv[j]);
                                 }
                             }
                         }
                         else
                         {
-                            oErr.Add(ss[i]);
+                            testi.Add(ss[i]);
                         }
                     }
-                    ss = (string[])oErr.ToArray(typeof(string));
+                    ss = (string[])testi.ToArray(typeof(string));
                 }
                 else
                 {
@@ -811,8 +810,7 @@ namespace LanteLor.SubForms
         private object BuildStruct(ref Byte[] Buff, Type MyType)
         {
             GCHandle gc = GCHandle.Alloc(Buff, GCHandleType.Pinned);
-            object objBuff = Marshal.PtrToStructure(gc.AddrOfPinnedObject(), MyType);
-            return objBuff;
+            return Marshal.PtrToStructure(gc.AddrOfPinnedObject(), MyType);
         }
 
         private void vox_EndStream()
@@ -902,13 +900,13 @@ namespace LanteLor.SubForms
             return arr;
         }
 
-        public void CreateWaveFile(Stream waveMemoryStream, Stream stream, WaveFormat wf, int maxWavSize)
+        public void CreateWaveFile(Stream output, Stream input, WaveFormat wf, int maxWavSize)
         {
             // The cap arrives in units of 16 bytes. With the 8 kHz 16-bit mono format used here
             // that is 16000 bytes per second, so a MaxWavSize of 1000 allows about one second of
             // audio.
             maxWavSize *= 16;
-            using (WaveFileWriter writer = new WaveFileWriter(waveMemoryStream, wf))
+            using (WaveFileWriter writer = new WaveFileWriter(output, wf))
             {
                  // Both buffers hold four seconds of audio: 16000 bytes per second times 4 gives
                  // 64000 bytes per read.
@@ -920,14 +918,14 @@ namespace LanteLor.SubForms
                 // data stops at it.
                 while (wSize < maxWavSize)
                 {
-                    len = stream.Read(bytes, 0, bytes.Length);
+                    len = input.Read(bytes, 0, bytes.Length);
                     data.Bytes = bytes;
-                    if (len == 0 || wSize > stream.Length)
+                    if (len == 0 || wSize > input.Length)
                         break;
                     len = Math.Min(len, maxWavSize - wSize);
                     wSize += len;
-                    if (wSize > stream.Length)
-                        len -= (int)(wSize - stream.Length);
+                    if (wSize > input.Length)
+                        len -= (int)(wSize - input.Length);
 
                     writer.Write(data.Bytes, 0, Math.Min(wSize, len));
                 }
@@ -972,8 +970,8 @@ namespace LanteLor.SubForms
         private void txtTTS_TextChanged(object sender, EventArgs e)
         {
             // Raised on every edit with the file name and the current text.
-            if (t != null)
-                t(this, new TTSEventArgs(NomeFile, txtTTS.Text));
+            if (textChangedTTS != null)
+                textChangedTTS(this, new TTSEventArgs(NomeFile, txtTTS.Text));
         }
 
         private void BtnSalvaChiudi_Click(object sender, EventArgs e)
