@@ -186,7 +186,7 @@ namespace LanteLor.SubForms
 			this.SetPort();
 		}
 
-        private delegate void dg(String[] ports);
+        private delegate void SetPortExDelegate(String[] ports);
         private void SetPort()
         {
             try
@@ -210,8 +210,7 @@ namespace LanteLor.SubForms
                 // and waits for it to finish.
                 if (this.InvokeRequired)
                 {
-                    dg _dg = new dg(this.SetPortEx);
-                    this.Invoke(_dg, new object[] { ports });
+                    this.Invoke(new SetPortExDelegate(this.SetPortEx), new object[] { ports });
                 }
 		else
                 {

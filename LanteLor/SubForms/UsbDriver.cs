@@ -19,13 +19,13 @@ namespace LanteLor.SubForms
                 //avvio devcon.exe
                 string percorsoeseguibile = Assembly.GetExecutingAssembly().Location;
                  percorsoeseguibile = System.IO.Path.GetDirectoryName(percorsoeseguibile);
-                System.Diagnostics.ProcessStartInfo ss = new System.Diagnostics.ProcessStartInfo();
+                System.Diagnostics.ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo();
 
 
                 if (Globali.GetOSArchitecture().StartsWith("64"))
-                    ss.FileName = Path.Combine(percorsoeseguibile, "devcon64.exe");
+                    startInfo.FileName = Path.Combine(percorsoeseguibile, "devcon64.exe");
                 else
-                    ss.FileName = Path.Combine(percorsoeseguibile, "devcon.exe");
+                    startInfo.FileName = Path.Combine(percorsoeseguibile, "devcon.exe");
                 string infdriver = "cmbxcdc.inf";
                 // Version 6.2 and later (Major 6 with Minor 2 or more, or Major above 6) gets
                 // mchpcdc.inf; older Windows gets cmbxcdc.inf.
@@ -33,11 +33,11 @@ namespace LanteLor.SubForms
                     infdriver = "mchpcdc.inf";
                 // The inf path is quoted so a folder containing spaces stays one argument; the
                 // hardware ID is quoted because it contains "&".
-                ss.Arguments = "/r install \"" + Path.Combine(percorsoeseguibile, "DRIVER_USB\\") + infdriver + "\" \"USB\\VID_04D8&PID_000A\"";
+                startInfo.Arguments = "/r install \"" + Path.Combine(percorsoeseguibile, "DRIVER_USB\\") + infdriver + "\" \"USB\\VID_04D8&PID_000A\"";
                 // The runas verb asks for administrator rights, only on Major version 6 and later.
                 if (Environment.OSVersion.Version.Major >= 6)
-                    ss.Verb = "runas";
-                System.Diagnostics.Process.Start(ss);
+                    startInfo.Verb = "runas";
+                System.Diagnostics.Process.Start(startInfo);
 
 
             }
