@@ -26,7 +26,7 @@ namespace ProgramCombi
             // Identifies the event interface whose connection point the panel component exposes.
             Guid iid = new Guid(new byte[] { 0x31, 0x6e, 100, 20, 0xb7, 0x7b, 0x3d, 0x49, 0xa2, 0x27, 0x73, 0x15, 0xda, 0x6d, 0xb3, 150 });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out pOut);
-            this.m_ConnectionPoint = (IConnectionPoint) pOut;
+            this.m_ConnectionPoint = pOut;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -37,20 +37,20 @@ namespace ProgramCombi
             Monitor.Enter(this);
             try
             {
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 // Each handler gets its own sink and its own Advise cookie, and only one delegate
                 // field is set, so the connection point calls each listener separately.
-                __clsPanel_SinkHelper nativeObject = new __clsPanel_SinkHelper();
-                this.m_ConnectionPoint.Advise(nativeObject, out num);
+                __clsPanel_SinkHelper helper = new __clsPanel_SinkHelper();
+                this.m_ConnectionPoint.Advise(helper, out cookie);
                 // The cookie is kept on the helper because Unadvise needs that exact value to drop
                 // this one sink.
-                nativeObject.m_dwCookie = num;
-                nativeObject.m_OnHideDelegate = value;
-                this.m_aEventSinkHelpers.Add(nativeObject);
+                helper.m_dwCookie = cookie;
+                helper.m_OnHideDelegate = value;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -69,14 +69,14 @@ namespace ProgramCombi
                     int count = this.m_aEventSinkHelpers.Count;
                     for (int i = 0; i < count; i++)
                     {
-                        __clsPanel_SinkHelper nativeObject = (__clsPanel_SinkHelper) this.m_aEventSinkHelpers[i];
+                        __clsPanel_SinkHelper helper = (__clsPanel_SinkHelper) this.m_aEventSinkHelpers[i];
                         // The null check skips helpers made for the other events. Only the first
                         // match is removed, so a handler added twice needs two removes. A value
                         // that matches nothing, including null, leaves everything unchanged.
-                        if ((nativeObject.m_OnHideDelegate != null) && Delegate.Equals(nativeObject.m_OnHideDelegate, value))
+                        if ((helper.m_OnHideDelegate != null) && Delegate.Equals(helper.m_OnHideDelegate, value))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
-                            this.m_ConnectionPoint.Unadvise(nativeObject.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             // The count was taken before RemoveAt and covers helpers for all four
                             // events, so the connection point is released only when the removed
                             // helper was the last one of any kind. The next add then runs Init
@@ -106,16 +106,16 @@ namespace ProgramCombi
             Monitor.Enter(this);
             try
             {
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
-                __clsPanel_SinkHelper nativeObject = new __clsPanel_SinkHelper();
-                this.m_ConnectionPoint.Advise(nativeObject, out num);
-                nativeObject.m_dwCookie = num;
-                nativeObject.m_OnShowDelegate = value;
-                this.m_aEventSinkHelpers.Add(nativeObject);
+                __clsPanel_SinkHelper helper = new __clsPanel_SinkHelper();
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_OnShowDelegate = value;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -133,11 +133,11 @@ namespace ProgramCombi
                     int count = this.m_aEventSinkHelpers.Count;
                     for (int i = 0; i < count; i++)
                     {
-                        __clsPanel_SinkHelper nativeObject = (__clsPanel_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if ((nativeObject.m_OnShowDelegate != null) && Delegate.Equals(nativeObject.m_OnShowDelegate, value))
+                        __clsPanel_SinkHelper helper = (__clsPanel_SinkHelper) this.m_aEventSinkHelpers[i];
+                        if ((helper.m_OnShowDelegate != null) && Delegate.Equals(helper.m_OnShowDelegate, value))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
-                            this.m_ConnectionPoint.Unadvise(nativeObject.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(this.m_ConnectionPoint);
@@ -161,16 +161,16 @@ namespace ProgramCombi
             Monitor.Enter(this);
             try
             {
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
-                __clsPanel_SinkHelper nativeObject = new __clsPanel_SinkHelper();
-                this.m_ConnectionPoint.Advise(nativeObject, out num);
-                nativeObject.m_dwCookie = num;
-                nativeObject.m_OnCloseAppDelegate = value;
-                this.m_aEventSinkHelpers.Add(nativeObject);
+                __clsPanel_SinkHelper helper = new __clsPanel_SinkHelper();
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_OnCloseAppDelegate = value;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -188,11 +188,11 @@ namespace ProgramCombi
                     int count = this.m_aEventSinkHelpers.Count;
                     for (int i = 0; i < count; i++)
                     {
-                        __clsPanel_SinkHelper nativeObject = (__clsPanel_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if ((nativeObject.m_OnCloseAppDelegate != null) && Delegate.Equals(nativeObject.m_OnCloseAppDelegate, value))
+                        __clsPanel_SinkHelper helper = (__clsPanel_SinkHelper) this.m_aEventSinkHelpers[i];
+                        if ((helper.m_OnCloseAppDelegate != null) && Delegate.Equals(helper.m_OnCloseAppDelegate, value))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
-                            this.m_ConnectionPoint.Unadvise(nativeObject.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(this.m_ConnectionPoint);
@@ -216,16 +216,16 @@ namespace ProgramCombi
             Monitor.Enter(this);
             try
             {
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
-                __clsPanel_SinkHelper nativeObject = new __clsPanel_SinkHelper();
-                this.m_ConnectionPoint.Advise(nativeObject, out num);
-                nativeObject.m_dwCookie = num;
-                nativeObject.m_OnDebugDelegate = value;
-                this.m_aEventSinkHelpers.Add(nativeObject);
+                __clsPanel_SinkHelper helper = new __clsPanel_SinkHelper();
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_OnDebugDelegate = value;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -243,11 +243,11 @@ namespace ProgramCombi
                     int count = this.m_aEventSinkHelpers.Count;
                     for (int i = 0; i < count; i++)
                     {
-                        __clsPanel_SinkHelper nativeObject = (__clsPanel_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if ((nativeObject.m_OnDebugDelegate != null) && Delegate.Equals(nativeObject.m_OnDebugDelegate, value))
+                        __clsPanel_SinkHelper helper = (__clsPanel_SinkHelper) this.m_aEventSinkHelpers[i];
+                        if ((helper.m_OnDebugDelegate != null) && Delegate.Equals(helper.m_OnDebugDelegate, value))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
-                            this.m_ConnectionPoint.Unadvise(nativeObject.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(this.m_ConnectionPoint);

@@ -28,10 +28,10 @@ namespace ProgramCombiEng
         private void Init()
         {
             IConnectionPoint pCP = null;
-            Guid handlerKey = new Guid(new byte[] { 0xd1, 0x34, 0xac, 0x8d, 0xf8, 0x8, 0x7f, 0x45, 0xbf, 0x4a, 0xd0, 0xa3, 0x9d, 0x21, 0x8c, 0xdf });
+            Guid iid = new Guid(new byte[] { 0xd1, 0x34, 0xac, 0x8d, 0xf8, 0x8, 0x7f, 0x45, 0xbf, 0x4a, 0xd0, 0xa3, 0x9d, 0x21, 0x8c, 0xdf });
 
-            m_ConnectionPointContainer.FindConnectionPoint(ref handlerKey, out pCP);
-            m_ConnectionPoint = (IConnectionPoint)pCP;
+            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out pCP);
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new ArrayList();
         }
         public void add_OnHide(__clsPanelEng_OnHideEventHandler value)
