@@ -156,7 +156,7 @@ namespace CombinetTests
 		}
 
 		[Fact]
-		public void FindsTestsAndRemembersTheComPort()
+		public void FindsTheDeviceAndRemembersTheComPort()
 		{
 			using ( DeviceOnPort device = new DeviceOnPort( 57, Device ) )
 			using ( ProgrammerWindow w = new ProgrammerWindow( new MainForm() ) )
