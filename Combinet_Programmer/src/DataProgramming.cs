@@ -590,14 +590,14 @@ namespace Combinet_Programmer
                 // 1481-1482. For example, contact 8 alone with voice sets byte 1480 to 1.
                 for (int i = 0; i < NumeriTelefonici.Length; i++)
                 {
-                    int i1 = i;
+                    int bit = i;
                     if (i >= 8)
-                        i1 -= 8;
+                        bit -= 8;
 
                     if (this[i].AJammerFonia)
-                        e2p[1479 + (i1 == i ? 0 : 1)] += (byte)(i1 == 0 ? 1 : (2 << (i1 - 1)));
+                        e2p[1479 + (bit == i ? 0 : 1)] += (byte)(bit == 0 ? 1 : (2 << (bit - 1)));
                     if (this[i].AJammerSms)
-                        e2p[1481 + (i1 == i ? 0 : 1)] += (byte)(i1 == 0 ? 1 : (2 << (i1 - 1)));
+                        e2p[1481 + (bit == i ? 0 : 1)] += (byte)(bit == 0 ? 1 : (2 << (bit - 1)));
                 }
                 for (int i = 0; i < datiJammer.messSMS.Length; i++)
                     e2p[1483 + i] = (byte)datiJammer.messSMS[i];
@@ -819,13 +819,13 @@ namespace Combinet_Programmer
                 datiJammer.NumTentativi = buffer[1478];
                 for (int i = 0; i < NumeriTelefonici.Length; i++)
                 {
-                    int i1 = i;
+                    int bit = i;
                     if (i >= 8)
-                        i1 -= 8;
+                        bit -= 8;
                     // This uses the same 8-plus-1 bit mapping as Serialize: contact 8 is read from
                     // bit 0 of the second mask byte.
-                    this[i].AJammerFonia = ((buffer[1479 + (i1 == i ? 0 : 1)] & ((byte)(i1 == 0 ? 1 : (2 << (i1 - 1))))) > 0);
-                    this[i].AJammerSms = ((buffer[1481 + (i1 == i ? 0 : 1)] & ((byte)(i1 == 0 ? 1 : (2 << (i1 - 1))))) > 0) ? true : false;
+                    this[i].AJammerFonia = ((buffer[1479 + (bit == i ? 0 : 1)] & ((byte)(bit == 0 ? 1 : (2 << (bit - 1))))) > 0);
+                    this[i].AJammerSms = ((buffer[1481 + (bit == i ? 0 : 1)] & ((byte)(bit == 0 ? 1 : (2 << (bit - 1))))) > 0) ? true : false;
                 }
                 aus = "";
                 for (int i = 0; i < 135; i++)

@@ -345,15 +345,15 @@ namespace Combinet_Programmer {
                     }
                     catch (IOException) // La porta scelta non esiste
                     {
-                        string strMessage = GetLabel("MsgCapComSetErr") + " " + SerialPort.PortName;
-                        string strMessage2 = GetLabel("MsgComSetNaErr");
-                        MessageBox.Show(strMessage2, strMessage);
+                        string strCaption = GetLabel("MsgCapComSetErr") + " " + SerialPort.PortName;
+                        string strMessage = GetLabel("MsgComSetNaErr");
+                        MessageBox.Show(strMessage, strCaption);
                     }
                     catch (Exception) // Errore casuale
                     {
-                        string strMessage = GetLabel("MsgCapComSetErr") + " " + SerialPort.PortName;
-                        string strMessage2 = GetLabel("MsgComSetErr");
-                        MessageBox.Show(strMessage2, strMessage);
+                        string strCaption = GetLabel("MsgCapComSetErr") + " " + SerialPort.PortName;
+                        string strMessage = GetLabel("MsgComSetErr");
+                        MessageBox.Show(strMessage, strCaption);
                     }
                     finally
                     {

@@ -93,8 +93,8 @@ namespace Combinet_Programmer
 					Invoke(new DelegateBoolParameter(SetVisible), false);
 					if (!messageForm.IsDisposed)
 					{
-						String sTemp = Encoding.ASCII.GetString(programmer.Buffer);
-						Invoke(new DelegateStringParameter(messageForm.End_Verify), sTemp);
+						String lingua = Encoding.ASCII.GetString(programmer.Buffer);
+						Invoke(new DelegateStringParameter(messageForm.End_Verify), lingua);
 					}
 					Invoke(new DelegateBoolParameter(SetTextVisible), false);
 				}
@@ -542,36 +542,36 @@ namespace Combinet_Programmer
 		{
 			Rectangle marginBounds = e.MarginBounds;
 			Rectangle pageBounds = e.PageBounds;
-			float headerPageLeft = marginBounds.Left - pageBounds.Left;
-			float headerPageTop = marginBounds.Top - pageBounds.Top;
-			float headerPageRight = pageBounds.Right - marginBounds.Right;
-			float headerPageBottom = pageBounds.Bottom - marginBounds.Bottom;
+			float marginLeft = marginBounds.Left - pageBounds.Left;
+			float marginTop = marginBounds.Top - pageBounds.Top;
+			float marginRight = pageBounds.Right - marginBounds.Right;
+			float marginBottom = pageBounds.Bottom - marginBounds.Bottom;
 
-			if (headerPageLeft > 50)
-				headerPageLeft = 50;
-			if (headerPageTop > 50)
-				headerPageTop = 50;
-			if (headerPageBottom > 50)
-				headerPageBottom = 50;
-			if (headerPageRight > 50)
-				headerPageRight = 50;
+			if (marginLeft > 50)
+				marginLeft = 50;
+			if (marginTop > 50)
+				marginTop = 50;
+			if (marginBottom > 50)
+				marginBottom = 50;
+			if (marginRight > 50)
+				marginRight = 50;
 
 			// Width and height are measured from the page origin minus both capped margins, so on
 			// an 850-wide page with 50-unit margins the width is 750.
-			RectangleF desktopRectangle = new RectangleF(headerPageLeft,
-			                                             headerPageTop,
-			                                             e.PageBounds.Right - headerPageRight - headerPageLeft,
-			                                             e.PageBounds.Bottom - headerPageBottom - headerPageTop);
+			RectangleF printArea = new RectangleF(marginLeft,
+			                                      marginTop,
+			                                      e.PageBounds.Right - marginRight - marginLeft,
+			                                      e.PageBounds.Bottom - marginBottom - marginTop);
 
 			switch (CurrentPage)
 			{
 				case 1:
-					PrintFirstPage(desktopRectangle, e.Graphics, dp_backup);
+					PrintFirstPage(printArea, e.Graphics, dp_backup);
 					CurrentPage++;
 					e.HasMorePages = true;
 					break;
 				case 2:
-					PrintSecondPage(desktopRectangle, e.Graphics, dp_backup);
+					PrintSecondPage(printArea, e.Graphics, dp_backup);
 					e.HasMorePages = false;
 					break;
 				default:
@@ -582,8 +582,8 @@ namespace Combinet_Programmer
 		void PrintFirstPage(RectangleF r, Graphics g, DataProgramming dp)
 		{
 			float top = PrintInfoUser(r, g);
-			RectangleF desktopRectangle = new RectangleF(r.Left, top, r.Width, r.Height - top);
-			PrintNumbers(desktopRectangle, g);
+			RectangleF printArea = new RectangleF(r.Left, top, r.Width, r.Height - top);
+			PrintNumbers(printArea, g);
 			DrawHeader(r, g);
 			DrawPageNumber(r, g);
 		}

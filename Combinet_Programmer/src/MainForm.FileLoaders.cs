@@ -734,34 +734,33 @@ namespace Combinet_Programmer
                             // The text is read before the type is checked. The reader therefore
                             // moves past the element even when the type is unknown or missing.
                             string attribute = xmlr.GetAttribute("type");
-                            string str = xmlr.ReadString();
-                            string str1 = attribute;
+                            string testo = xmlr.ReadString();
                             // A message with no "type" or an unrecognised type is dropped without
                             // error.
-                            if (str1 != null)
+                            if (attribute != null)
                             {
-                                switch (str1)
+                                switch (attribute)
                                 {
                                     // channel-1 to channel-4 fill MessaggiSms[0..3]. A later
                                     // duplicate replaces an earlier one.
                                     case "channel-1":
                                         {
-                                            dp.MessaggiSms[0] = str;
+                                            dp.MessaggiSms[0] = testo;
                                             continue;
                                         }
                                     case "channel-2":
                                         {
-                                            dp.MessaggiSms[1] = str;
+                                            dp.MessaggiSms[1] = testo;
                                             continue;
                                         }
                                     case "channel-3":
                                         {
-                                            dp.MessaggiSms[2] = str;
+                                            dp.MessaggiSms[2] = testo;
                                             continue;
                                         }
                                     case "channel-4":
                                         {
-                                            dp.MessaggiSms[3] = str;
+                                            dp.MessaggiSms[3] = testo;
                                             continue;
                                         }
                                 }

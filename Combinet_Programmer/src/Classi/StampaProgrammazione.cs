@@ -20,7 +20,7 @@ namespace Combinet_Programmer.Classi
     {
         public delegate void inStampaChangeEventHandler();
         /// <summary>
-        /// True only while RenderTh is rendering, saving and opening the PDF. It is read through
+        /// True only while RenderPdf is rendering, saving and opening the PDF. It is read through
         /// InStampa.
         /// </summary>
         private static bool _instampa = false;
@@ -82,27 +82,27 @@ namespace Combinet_Programmer.Classi
                         DefineStyles(document);
 
                         _t = GetT("LblCaptionP");
-                        string sbv = "";
+                        string sottotitolo = "";
 
-                        var dat = dp.InfoUser;
-                        sbv = GetT("LblId") + ": " + id_user + Environment.NewLine;
-                        sbv+= GetT("LblTitle") + ": " + dat.Titolo + Environment.NewLine;
-                        sbv+= GetT("LblName") + ": " + dat.Nome + Environment.NewLine;
+                        var info = dp.InfoUser;
+                        sottotitolo = GetT("LblId") + ": " + id_user + Environment.NewLine;
+                        sottotitolo+= GetT("LblTitle") + ": " + info.Titolo + Environment.NewLine;
+                        sottotitolo+= GetT("LblName") + ": " + info.Nome + Environment.NewLine;
                         // The " - " separators are added only when postcode or locality is
                         // non-empty, so a missing part leaves no stray dash. For example, an empty
                         // Cap with Localita "Roma" gives "Via X - Roma".
-                        sbv+= GetT("LblAddress") + ": " + dat.Indirizzo + (string.IsNullOrEmpty(dp.Cap)?"":" - ") +
+                        sottotitolo+= GetT("LblAddress") + ": " + info.Indirizzo + (string.IsNullOrEmpty(dp.Cap)?"":" - ") +
                             dp.Cap + (string.IsNullOrEmpty(dp.Localita)?"":" - " )+ dp.Localita +
                             Environment.NewLine;
-                        sbv +=GetT("LblUserNumber")+ ": " + dat.NumeroTelefonico + "\t\t" +
-                            GetT("LblDialler")+ ": " + dat.NumeroCombinatore + Environment.NewLine;
-                        sbv+= GetT("LblFax") + ": " + dat.Fax + "\t\t" +
-                              GetT("LblEmail")+ ": " + dat.Email + Environment.NewLine;
-                        sbv+= GetT("Annotazioni") + ": " + Environment.NewLine + dat.Note;
+                        sottotitolo +=GetT("LblUserNumber")+ ": " + info.NumeroTelefonico + "\t\t" +
+                            GetT("LblDialler")+ ": " + info.NumeroCombinatore + Environment.NewLine;
+                        sottotitolo+= GetT("LblFax") + ": " + info.Fax + "\t\t" +
+                              GetT("LblEmail")+ ": " + info.Email + Environment.NewLine;
+                        sottotitolo+= GetT("Annotazioni") + ": " + Environment.NewLine + info.Note;
                         // The empty last argument leaves the paragraph that carries the "MnuInfo"
                         // bookmark blank. The TOC entry for the cover still works because the
                         // bookmark sits on that empty paragraph.
-                        DefineCover(document, _t, sbv, "");
+                        DefineCover(document, _t, sottotitolo, "");
 
                         // Must follow DefineCover. The TOC is appended to the cover section
                         // (LastSection) after a page break, before the content section exists.
@@ -146,7 +146,7 @@ namespace Combinet_Programmer.Classi
                         Cell cell = row.Cells[0];
                         // The header labels are rotated to run upward in frames 2.5 cm high, so
                         // long labels fit inside 1 cm columns.
-                        MigraDocCore.DocumentObjectModel.Shapes.TextFrame tf = TFz(cell.AddTextFrame(),2.5);
+                        MigraDocCore.DocumentObjectModel.Shapes.TextFrame tf = TextFrameVerticale(cell.AddTextFrame(),2.5);
                         SetP(tf.AddParagraph(GetT("LblTMem")), false, ParagraphAlignment.Left, 10, 4);
 
 
@@ -155,56 +155,56 @@ namespace Combinet_Programmer.Classi
                         cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                         cell = row.Cells[2];
-                        tf = TFz(cell.AddTextFrame(), 2.5);
+                        tf = TextFrameVerticale(cell.AddTextFrame(), 2.5);
                         SetP(tf.AddParagraph(GetT("Lblspeech") + " " + GetT("LblAbIn1")), false, ParagraphAlignment.Left, 10, 4);
 
                         cell = row.Cells[3];
-                        tf = TFz(cell.AddTextFrame(), 2.5);
+                        tf = TextFrameVerticale(cell.AddTextFrame(), 2.5);
                         SetP(tf.AddParagraph(GetT("Lblspeech") + " " + GetT("LblAbIn2")), false, ParagraphAlignment.Left, 10, 4);
 
                         cell = row.Cells[4];
-                        tf = TFz(cell.AddTextFrame(), 2.5);
+                        tf = TextFrameVerticale(cell.AddTextFrame(), 2.5);
                         SetP(tf.AddParagraph(GetT("Lblspeech") + " " + GetT("LblAbIn3")), false, ParagraphAlignment.Left, 10, 4);
 
                         cell = row.Cells[5];
-                        tf = TFz(cell.AddTextFrame(), 2.5);
+                        tf = TextFrameVerticale(cell.AddTextFrame(), 2.5);
                         SetP(tf.AddParagraph(GetT("Lblspeech") + " " + GetT("LblAbIn4")), false, ParagraphAlignment.Left, 10, 4);
 
                         cell = row.Cells[6];
-                        tf = TFz(cell.AddTextFrame(), 2.5);
+                        tf = TextFrameVerticale(cell.AddTextFrame(), 2.5);
                         SetP(tf.AddParagraph(GetT("Lblspeech") + " " + GetT("LblAbLb")), false, ParagraphAlignment.Left, 10, 4);
 
                         // Associazioni sms
                         cell = row.Cells[7];
-                        tf = TFz(cell.AddTextFrame(), 2.5);
+                        tf = TextFrameVerticale(cell.AddTextFrame(), 2.5);
                         SetP(tf.AddParagraph(GetT("Lblsms") + " " + GetT("LblAbIn1")), false, ParagraphAlignment.Left, 10, 4);
 
                         cell = row.Cells[8];
-                        tf = TFz(cell.AddTextFrame(), 2.5);
+                        tf = TextFrameVerticale(cell.AddTextFrame(), 2.5);
                         SetP(tf.AddParagraph(GetT("Lblsms") + " " + GetT("LblAbIn2")), false, ParagraphAlignment.Left, 10, 4);
 
                         cell = row.Cells[9];
-                        tf = TFz(cell.AddTextFrame(), 2.5);
+                        tf = TextFrameVerticale(cell.AddTextFrame(), 2.5);
                         SetP(tf.AddParagraph(GetT("Lblsms") + " " + GetT("LblAbIn3")), false, ParagraphAlignment.Left, 10, 4);
 
                         cell = row.Cells[10];
-                        tf = TFz(cell.AddTextFrame(), 2.5);
+                        tf = TextFrameVerticale(cell.AddTextFrame(), 2.5);
                         SetP(tf.AddParagraph(GetT("Lblsms") + " " + GetT("LblAbIn4")), false, ParagraphAlignment.Left, 10, 4);
 
                         cell = row.Cells[11];
-                        tf = TFz(cell.AddTextFrame(), 2.5);
+                        tf = TextFrameVerticale(cell.AddTextFrame(), 2.5);
                         SetP(tf.AddParagraph(GetT("Lblsms") + " " + GetT("LblAbLb")), false, ParagraphAlignment.Left, 10, 4);
 
                         cell = row.Cells[12];
-                        tf = TFz(cell.AddTextFrame(), 2.5);
+                        tf = TextFrameVerticale(cell.AddTextFrame(), 2.5);
                         SetP(tf.AddParagraph(GetT("Lblsms") + " " + GetT("LblAbLc")), false, ParagraphAlignment.Left, 10, 4);
 
                         cell = row.Cells[13];
-                        tf = TFz(cell.AddTextFrame(), 2.5);
+                        tf = TextFrameVerticale(cell.AddTextFrame(), 2.5);
                         SetP(tf.AddParagraph(GetT("Lblsms") + " " + GetT("LblAbSe")), false, ParagraphAlignment.Left, 10, 4);
 
                         cell = row.Cells[14];
-                        tf = TFz(cell.AddTextFrame(), 2.5);
+                        tf = TextFrameVerticale(cell.AddTextFrame(), 2.5);
                         SetP(tf.AddParagraph(GetT("LblAbRemAc")), false, ParagraphAlignment.Left, 10, 4);
 
                         // Associazioni jammer
@@ -214,10 +214,10 @@ namespace Combinet_Programmer.Classi
                             // at least 20. On other versions, columns 15 and 16 still exist but
                             // stay empty.
                             cell = row.Cells[15];
-                            tf = TFz(cell.AddTextFrame(), 2.5);
+                            tf = TextFrameVerticale(cell.AddTextFrame(), 2.5);
                             SetP(tf.AddParagraph(GetT("Lblspeech") + " " + GetT("LblAbInAJ")), false, ParagraphAlignment.Left, 10, 4);
                             cell = row.Cells[16];
-                            tf = TFz(cell.AddTextFrame(), 2.5);
+                            tf = TextFrameVerticale(cell.AddTextFrame(), 2.5);
                             SetP(tf.AddParagraph(GetT("Lblsms") + " " + GetT("LblAbInAJ")), false, ParagraphAlignment.Left, 10, 4);
                         }
 
@@ -613,7 +613,7 @@ namespace Combinet_Programmer.Classi
                         cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                         cell = row.Cells[3];
-                        tf = TFz(cell.AddTextFrame(), 1.8);
+                        tf = TextFrameVerticale(cell.AddTextFrame(), 1.8);
                         SetP(tf.AddParagraph(GetT("LblOutputPulse")), false, ParagraphAlignment.Left, 9, 2);
 
                         cell = row.Cells[4];
@@ -621,7 +621,7 @@ namespace Combinet_Programmer.Classi
                         cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                         cell = row.Cells[5];
-                        tf = TFz(cell.AddTextFrame(), 1.8);
+                        tf = TextFrameVerticale(cell.AddTextFrame(), 1.8);
                         SetP(tf.AddParagraph(GetT("LblAbClip")), false, ParagraphAlignment.Left, 9, 2);
 
                         cell = row.Cells[6];
@@ -643,12 +643,12 @@ namespace Combinet_Programmer.Classi
                         row.TopPadding = 2;
                         row.BottomPadding = 2;
 
-                        // t1 is indexed by the numeric value of the output event, so EVENTO_USCITA
-                        // values must stay in the range 0 to 2. t2 is indexed by IngressoReazione,
-                        // so that value must be in the range 0 to 5. A value outside either range
-                        // throws and ends the report.
-                        string[] t1 = new string[] { "LblUnused", "LblTlc", "LblGsmFault" };
-                        string[] t2 = new string[] { "LblNone", "LblInp1", "LblInp2", "LblInp3",
+                        // chiaviEvento is indexed by the numeric value of the output event, so
+                        // EVENTO_USCITA values must stay in the range 0 to 2. chiaviIngresso is
+                        // indexed by IngressoReazione, so that value must be in the range 0 to 5.
+                        // A value outside either range throws and ends the report.
+                        string[] chiaviEvento = new string[] { "LblUnused", "LblTlc", "LblGsmFault" };
+                        string[] chiaviIngresso = new string[] { "LblNone", "LblInp1", "LblInp2", "LblInp3",
                                                    "LblInp4", "LblInpB"};
 
                         EVENTO_USCITA ev;
@@ -658,7 +658,7 @@ namespace Combinet_Programmer.Classi
                             ev = o.Evento;
                             row = table.AddRow();
                             cell = row.Cells[0];
-                            SetP(cell.AddParagraph((i + 1).ToString() + '-' + GetT(t1[(int)ev])), false, ParagraphAlignment.Center, 8);
+                            SetP(cell.AddParagraph((i + 1).ToString() + '-' + GetT(chiaviEvento[(int)ev])), false, ParagraphAlignment.Center, 8);
 
                             // Full settings are printed only for outputs driven by remote command.
                             // Every other event fills columns 1 to 9 with the "not applicable"
@@ -681,7 +681,7 @@ namespace Combinet_Programmer.Classi
                                 cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                                 cell = row.Cells[4];
-                                SetP(cell.AddParagraph(GetT(t2[o.IngressoReazione])), false, ParagraphAlignment.Left, 8);
+                                SetP(cell.AddParagraph(GetT(chiaviIngresso[o.IngressoReazione])), false, ParagraphAlignment.Left, 8);
                                 cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                                 cell = row.Cells[5];
@@ -762,7 +762,7 @@ namespace Combinet_Programmer.Classi
                         // i is 1. For example, with 20 numbers the left table shows 1–10 and the
                         // right shows 11–20. With 21 numbers, the extra one goes to the right
                         // table.
-                        int nsec1 = dp.ClipNumbers.Length / 2;
+                        int metaClip = dp.ClipNumbers.Length / 2;
 
                         for (int i = 0; i <= 1; i++)
                         {
@@ -792,7 +792,7 @@ namespace Combinet_Programmer.Classi
 
                             row = table.AddRow();
                             cell = row.Cells[0];
-                            tf = TFz(cell.AddTextFrame(),3);
+                            tf = TextFrameVerticale(cell.AddTextFrame(),3);
                             SetP(tf.AddParagraph(GetT("LblClipMem")), true, ParagraphAlignment.Left, 9,5);
 
 
@@ -805,7 +805,7 @@ namespace Combinet_Programmer.Classi
                             for (int k = 1; k <= 4; k++)
                             {
                                 cell = row.Cells[k + 1];
-                                tf = TFz(cell.AddTextFrame(),3);
+                                tf = TextFrameVerticale(cell.AddTextFrame(),3);
                                 SetP(tf.AddParagraph(GetT("LblClipCom") + k.ToString()), true, ParagraphAlignment.Left, 9, 5);
                             }
 
@@ -813,7 +813,7 @@ namespace Combinet_Programmer.Classi
                             row.BottomPadding = 2;
 
                             ClipNumber _clipn;
-                            for (int n = i == 0 ? 0 : nsec1; n < dp.ClipNumbers.Length/(2-i); n++)
+                            for (int n = i == 0 ? 0 : metaClip; n < dp.ClipNumbers.Length/(2-i); n++)
                             {
                                 _clipn = dp.ClipNumbers[n];
                                 row = table.AddRow();
@@ -946,11 +946,11 @@ namespace Combinet_Programmer.Classi
                             document.LastSection.Add(table);
                         }
 
-                        // RenderTh takes one object, so the document and the file name are packed
-                        // in that order. RenderTh casts them back by position.
+                        // RenderPdf takes one object, so the document and the file name are packed
+                        // in that order. RenderPdf casts them back by position.
                         object[] o1 = new object[] {document,_filename};
 
-                        bool _ret = RenderTh(o1);
+                        bool _ret = RenderPdf(o1);
 
                         return _ret;
 
@@ -991,26 +991,26 @@ namespace Combinet_Programmer.Classi
         /// file was saved but could not be opened. The flag is cleared and the event raised again
         /// in every case, because the catch swallows the error.
         /// </summary>
-        private static bool RenderTh(object o1)
+        private static bool RenderPdf(object args)
         {
             bool _ret = true;
 
             try
             {
-                object[] oa = (object[])o1;
+                object[] argomenti = (object[])args;
                 _instampa = true;
 
                 if (inStampaChange != null)
                     inStampaChange();
 
-                Document td = (Document)oa[0];
-                string filename = (string)oa[1];
+                Document document = (Document)argomenti[0];
+                string filename = (string)argomenti[1];
 
                 // The true argument asks PDFsharp for Unicode text, so accented labels render
                 // correctly. Fonts are embedded.
                 MigraDocCore.Rendering.PdfDocumentRenderer pdfRenderer = new MigraDocCore.Rendering.PdfDocumentRenderer(true)
                 {
-                    Document = td
+                    Document = document
                 };
 
                 pdfRenderer.RenderDocument();
@@ -1035,11 +1035,11 @@ namespace Combinet_Programmer.Classi
         /// Prepares a text frame for a vertical column header. The text runs upward, the height is
         /// h cm (3 by default) and the width is 0.58 cm, so it fits inside the 1 cm columns.
         /// </summary>
-        public static MigraDocCore.DocumentObjectModel.Shapes.TextFrame TFz(MigraDocCore.DocumentObjectModel.Shapes.TextFrame tf)
+        public static MigraDocCore.DocumentObjectModel.Shapes.TextFrame TextFrameVerticale(MigraDocCore.DocumentObjectModel.Shapes.TextFrame tf)
         {
-            return TFz(tf, 3);
+            return TextFrameVerticale(tf, 3);
         }
-        public static MigraDocCore.DocumentObjectModel.Shapes.TextFrame TFz(MigraDocCore.DocumentObjectModel.Shapes.TextFrame tf,double h)
+        public static MigraDocCore.DocumentObjectModel.Shapes.TextFrame TextFrameVerticale(MigraDocCore.DocumentObjectModel.Shapes.TextFrame tf,double h)
         {
             tf.Orientation = MigraDocCore.DocumentObjectModel.Shapes.TextOrientation.Upward;
             tf.Height = MigraDocCore.DocumentObjectModel.Unit.FromCentimeter(h);
@@ -1252,7 +1252,7 @@ namespace Combinet_Programmer.Classi
             }
 
             // MigraDoc reads the image from disk at render time, so the file must still exist when
-            // RenderTh runs.
+            // RenderPdf runs.
             MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource.ImageSourceImpl = new PdfSharpCore.Utils.ImageSharpImageSource<SixLabors.ImageSharp.PixelFormats.Rgba32>();
             MigraDocCore.DocumentObjectModel.Shapes.Image image = section.AddImage(MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource.FromFile(filename));
             image.Width = "15cm";
