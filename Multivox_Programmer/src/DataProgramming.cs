@@ -791,7 +791,7 @@ public class DataProgramming
 			if((buffer[1456+45*i+10] & 0x80)>0) this.ProgrammatoreOrario[i].Attivato=true;
 			else this.ProgrammatoreOrario[i].Attivato=false;
 
-			// Giorni Strodali
+			// Giorni settimanali
 			for(int j=0;j<(this.ProgrammatoreOrario[i].GiornoSettimanale.Length-1);j++)
 			{
 				// This mirrors Serialize: days 0-5 come from bits 1-6 and day 6 from bit 0.

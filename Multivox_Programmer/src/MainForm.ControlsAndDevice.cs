@@ -354,7 +354,7 @@ namespace Multivox_Programmer
 
             if (ToolStripmi == MnuComPort)
             {
-                int iColore;
+                int nuovaPorta;
                 // The dialog is built with the current port number, and its result is read before
                 // the dialog is disposed.
                 SettingsForm setForm = new SettingsForm(this, m_PortaSeriale);
@@ -363,16 +363,16 @@ namespace Multivox_Programmer
                 {
                     try
                     {
-                        iColore = setForm.PortaSeriale;
+                        nuovaPorta = setForm.PortaSeriale;
                         setForm.Dispose();
                         // The new port is opened and closed once to prove it exists.
                         // m_PortaSeriale changes only if Open succeeds.
-                        if (iColore != m_PortaSeriale)
+                        if (nuovaPorta != m_PortaSeriale)
                         {
-                            CommPort.PortName = string.Format("COM{0}", iColore);
+                            CommPort.PortName = string.Format("COM{0}", nuovaPorta);
                             CommPort.Open();
                             CommPort.Close();
-                            m_PortaSeriale = iColore;
+                            m_PortaSeriale = nuovaPorta;
                             StatusLabelPort.Text = string.Format(" {0} COM{1}", LabelCollection["LblPort"], m_PortaSeriale.ToString());
 
                         }
@@ -519,27 +519,27 @@ namespace Multivox_Programmer
         /// </summary>
         public bool checkLangFile(int iver, string lang)
         {
-            string strExe;
-            string strIta = "";
+            string strFile;
+            string strVersione = "";
 
             // Version 0 or 20 and above uses the "20" file set. For example, iver 25 with "eng"
             // gives MessaggiTotali20_eng.bin, and iver 15 gives MessaggiTotali_eng.bin.
             if ((iver == 0) || (iver >= 20))
             {
-                strIta = "20";
+                strVersione = "20";
             }
             try
             {
-                strExe = Path.Combine(ApplicationStartup, "Lang", "Speech") + Path.DirectorySeparatorChar;
-                strExe += string.Format(@"MessaggiTotali{0}_{1}.bin", strIta, lang);
-                if (!File.Exists(strExe))
+                strFile = Path.Combine(ApplicationStartup, "Lang", "Speech") + Path.DirectorySeparatorChar;
+                strFile += string.Format(@"MessaggiTotali{0}_{1}.bin", strVersione, lang);
+                if (!File.Exists(strFile))
                 {
                     // This relies on messageForm being open, since it is called from within that
                     // dialog.
                     messageForm.FileError_Programming();
                     return false;
                 }
-                byte[] myBuffer = LoadAudioFile(strExe);
+                byte[] myBuffer = LoadAudioFile(strFile);
                 programmer.Buffer = myBuffer;
             }
             catch

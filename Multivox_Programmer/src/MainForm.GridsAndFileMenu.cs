@@ -684,9 +684,9 @@ namespace Multivox_Programmer
 			string label; 
 			string riga;
 			
-			foreach (string i in files)
+			foreach (string file in files)
 			{
-				fi = new System.IO.FileInfo(i);
+				fi = new System.IO.FileInfo(file);
 				// Strips the four-character ".mvx" extension. Only names that parse as integers
 				// count as customer files.
 				s = fi.Name.Substring(0, fi.Name.Length - 4);
@@ -698,7 +698,7 @@ namespace Multivox_Programmer
 					// Only the root element is read. The customer name comes from its "name"
 					// attribute, and stays empty when the root is not "programming-file" or has no
 					// name.
-					System.Xml.XmlTextReader reader = new System.Xml.XmlTextReader(i);
+					System.Xml.XmlTextReader reader = new System.Xml.XmlTextReader(file);
 					reader.WhitespaceHandling = System.Xml.WhitespaceHandling.None;
 					reader.XmlResolver = null;
 					
@@ -754,9 +754,9 @@ namespace Multivox_Programmer
 			
 			System.Collections.ArrayList al = new System.Collections.ArrayList();
 			
-			foreach (string i in files)
+			foreach (string file in files)
 			{
-				fi = new System.IO.FileInfo(i);
+				fi = new System.IO.FileInfo(file);
 				s = fi.Name.Substring(0, fi.Name.Length - 4);
 				
 				if (int.TryParse(s, out id) == true)

@@ -966,9 +966,9 @@ namespace Multivox_Programmer
 			{
 				// Pads with leading zeros to six digits: "42" becomes "000042". Text that is not a
 				// whole number is left as it is.
-				int a;
-				if (Int32.TryParse(TextBoxId.Text, out a))
-					TextBoxId.Text = string.Format("{0:d6}", a);
+				int id;
+				if (Int32.TryParse(TextBoxId.Text, out id))
+					TextBoxId.Text = string.Format("{0:d6}", id);
 			}
 		}
         /***************************************************************/

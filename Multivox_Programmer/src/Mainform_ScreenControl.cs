@@ -522,9 +522,9 @@ namespace Multivox_Programmer {
 								call.Close();
 								break;
 							case "holidays":
-								XmlReader hold = xmlr.ReadSubtree();
-								LoadHolidays(hold, dp);
-								hold.Close();
+								XmlReader holidays = xmlr.ReadSubtree();
+								LoadHolidays(holidays, dp);
+								holidays.Close();
 								break;
 							case "timers":
 								XmlReader timers = xmlr.ReadSubtree();
@@ -614,7 +614,7 @@ namespace Multivox_Programmer {
 		/// <param name="xmlr">file xml</param>
 		/// <param name="dp">dati di programmazione</param>
 		private void LoadGeneralOptions(XmlReader xmlr, DataProgramming dp) {
-			#region L0adGeneralOptions
+			#region LoadGeneralOptions
 			try {
 				while (xmlr.Read()) {
 					if (!xmlr.Name.Equals("general")) {
@@ -914,9 +914,9 @@ namespace Multivox_Programmer {
 
 									// The timer's own attributes are read before its subtree,
 									// because the sub-reader starts on the timer element itself.
-									XmlReader time = xmlr.ReadSubtree();
-									LoadTimer(time, dp, id-1);
-									time.Close();
+									XmlReader timer = xmlr.ReadSubtree();
+									LoadTimer(timer, dp, id-1);
+									timer.Close();
 								}
 							}
 						}

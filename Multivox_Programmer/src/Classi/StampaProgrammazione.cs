@@ -33,25 +33,25 @@ namespace Multivox_Programmer.Classi
 		/// </summary>
 		public static bool CreaDocumento(DataProgramming dp, string id_user, Programmer pp)
 		{
-			string text = "";
+			string pdfPath = "";
 			// The suggested file name is the user id, or a fixed name when no id is given.
 			if (!string.IsNullOrEmpty(id_user))
 			{
-				text = System.IO.Path.Combine(Globali.Programmazione_Path, id_user + ".pdf");
+				pdfPath = System.IO.Path.Combine(Globali.Programmazione_Path, id_user + ".pdf");
 			}
 			else
 			{
-				text = System.IO.Path.Combine(Globali.Programmazione_Path, "ProgramFile.pdf");
+				pdfPath = System.IO.Path.Combine(Globali.Programmazione_Path, "ProgramFile.pdf");
 			}
 			bool result;
 			using (SaveFileDialog saveFileDialog = new SaveFileDialog())
 			{
 				saveFileDialog.Filter = StampaProgrammazione.GetT("StampaProgrammazione") + " (*.pdf)|*.pdf|" + StampaProgrammazione.GetT("TuttiFile") + " (*.*)|*.*";
 				saveFileDialog.InitialDirectory = Globali.Programmazione_Path;
-				saveFileDialog.FileName = System.IO.Path.GetFileName(text);
+				saveFileDialog.FileName = System.IO.Path.GetFileName(pdfPath);
 				if (saveFileDialog.ShowDialog() == DialogResult.OK && saveFileDialog.FileName.Length > 0)
 				{
-					text = saveFileDialog.FileName;
+					pdfPath = saveFileDialog.FileName;
 					string title = StampaProgrammazione.GetT("LblCaptionP");
 					string title2 = title;
 					Document document = new Document();
@@ -62,8 +62,8 @@ namespace Multivox_Programmer.Classi
 					document.Info.Author = "Dalvidor srl unipersonale";
 					StampaProgrammazione.DefineStyles(document);
 					title = StampaProgrammazione.GetT("LblCaptionP");
-					string text2 = "";
-					text2 = string.Concat(new string[]
+					string coverText = "";
+					coverText = string.Concat(new string[]
 					{
 						StampaProgrammazione.GetT("LblId"),
 						": ",
@@ -109,10 +109,10 @@ namespace Multivox_Programmer.Classi
 					// The cover comes first, then the table of contents, and only then the content
 					// section with its header and footer. The table of contents is added to the
 					// cover's section, which is the last section at that point.
-					StampaProgrammazione.DefineCover(document, title, text2, "");
+					StampaProgrammazione.DefineCover(document, title, coverText, "");
 					StampaProgrammazione.DefineTableOfContents(document, pp.IntDeviceVersion);
 					// Shared top and bottom padding for most data rows in the portrait section.
-					double num = 1.4;
+					double rowPadding = 1.4;
 					StampaProgrammazione.DefineContentSection(document, title2);
 					// Each section heading carries a bookmark whose name must equal the one used
 					// in DefineTableOfContents, or the contents link and page reference have no
@@ -216,7 +216,7 @@ namespace Multivox_Programmer.Classi
 						// anti-jamming flags. The cell each flag lands in therefore depends on the
 						// array lengths, and the total must not exceed the 19 columns created
 						// above.
-						int num3 = 2;
+						int cellIndex = 2;
 						if (phoneNumber != null)
 						{
 							row = table.AddRow();
@@ -227,41 +227,41 @@ namespace Multivox_Programmer.Classi
 							paragraph = cell.AddParagraph(phoneNumber.Numero);
 							for (int k = 0; k < phoneNumber.AssociazioneFonia.Length; k++)
 							{
-								cell = row.Cells[num3];
+								cell = row.Cells[cellIndex];
 								// The "X" key goes through GetT, which returns the key when no
 								// label exists. Passing the flag as isBold prints set marks in
 								// bold.
 								StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT((phoneNumber.AssociazioneFonia[k] ? "X" : ""))), phoneNumber.AssociazioneFonia[k], ParagraphAlignment.Center, 0.0, -100.0, -1.0);
-								num3++;
+								cellIndex++;
 							}
 							for (int k = 0; k < phoneNumber.AssociazioneSms.Length; k++)
 							{
-								cell = row.Cells[num3];
+								cell = row.Cells[cellIndex];
 								StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT((phoneNumber.AssociazioneSms[k] ? "X" : ""))), phoneNumber.AssociazioneSms[k], ParagraphAlignment.Center, 0.0, -100.0, -1.0);
-								num3++;
+								cellIndex++;
 							}
-							cell = row.Cells[num3];
+							cell = row.Cells[cellIndex];
 							StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT((phoneNumber.AccessoRemoto ? "X" : ""))), phoneNumber.AccessoRemoto, ParagraphAlignment.Center, 0.0, -100.0, -1.0);
-							num3++;
-							cell = row.Cells[num3];
+							cellIndex++;
+							cell = row.Cells[cellIndex];
 							StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT((phoneNumber.Clip_Telecomando1 ? "X" : ""))), phoneNumber.Clip_Telecomando1, ParagraphAlignment.Center, 0.0, -100.0, -1.0);
-							num3++;
-							cell = row.Cells[num3];
+							cellIndex++;
+							cell = row.Cells[cellIndex];
 							StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT((phoneNumber.Clip_Telecomando2 ? "X" : ""))), phoneNumber.Clip_Telecomando2, ParagraphAlignment.Center, 0.0, -100.0, -1.0);
-							num3++;
+							cellIndex++;
 							if (pp.IntDeviceVersion == 0 || pp.IntDeviceVersion >= 20)
 							{
-								cell = row.Cells[num3];
+								cell = row.Cells[cellIndex];
 								StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT((phoneNumber.AJammerFonia ? "X" : ""))), phoneNumber.AJammerFonia, ParagraphAlignment.Center, 0.0, -100.0, -1.0);
-								num3++;
-								cell = row.Cells[num3];
+								cellIndex++;
+								cell = row.Cells[cellIndex];
 								StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT((phoneNumber.AJammerSms ? "X" : ""))), phoneNumber.AJammerSms, ParagraphAlignment.Center, 0.0, -100.0, -1.0);
-								num3++;
+								cellIndex++;
 							}
 							// The header row uses a padding of 2; data rows use the shared value
-							// num (1.4).
-							row.TopPadding = num;
-							row.BottomPadding = num;
+							// rowPadding (1.4).
+							row.TopPadding = rowPadding;
+							row.BottomPadding = rowPadding;
 						}
 					}
 					document.LastSection.Add(table);
@@ -276,8 +276,8 @@ namespace Multivox_Programmer.Classi
 					cell = row.Cells[0];
 					StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT("LblSms1")), true, ParagraphAlignment.Left, 10.0, -100.0, -1.0);
 					cell.VerticalAlignment = VerticalAlignment.Center;
-					row.TopPadding = num;
-					row.BottomPadding = num;
+					row.TopPadding = rowPadding;
+					row.BottomPadding = rowPadding;
 					row = table.AddRow();
 					cell = row.Cells[0];
 					// Each message row picks its font size from the message length via getDim. The
@@ -285,44 +285,44 @@ namespace Multivox_Programmer.Classi
 					// four entries.
 					StampaProgrammazione.SetP(cell.AddParagraph(dp.MessaggiSms[0]), false, ParagraphAlignment.Left, StampaProgrammazione.getDim(dp.MessaggiSms[0].Length), -100.0, -1.0);
 					cell.VerticalAlignment = VerticalAlignment.Center;
-					row.TopPadding = num;
-					row.BottomPadding = num;
+					row.TopPadding = rowPadding;
+					row.BottomPadding = rowPadding;
 					row = table.AddRow();
 					cell = row.Cells[0];
 					StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT("LblSms2")), true, ParagraphAlignment.Left, 10.0, -100.0, -1.0);
 					cell.VerticalAlignment = VerticalAlignment.Center;
-					row.TopPadding = num;
-					row.BottomPadding = num;
+					row.TopPadding = rowPadding;
+					row.BottomPadding = rowPadding;
 					row = table.AddRow();
 					cell = row.Cells[0];
 					StampaProgrammazione.SetP(cell.AddParagraph(dp.MessaggiSms[1]), false, ParagraphAlignment.Left, StampaProgrammazione.getDim(dp.MessaggiSms[1].Length), -100.0, -1.0);
 					cell.VerticalAlignment = VerticalAlignment.Center;
-					row.TopPadding = num;
-					row.BottomPadding = num;
+					row.TopPadding = rowPadding;
+					row.BottomPadding = rowPadding;
 					row = table.AddRow();
 					cell = row.Cells[0];
 					StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT("LblSms3")), true, ParagraphAlignment.Left, 10.0, -100.0, -1.0);
 					cell.VerticalAlignment = VerticalAlignment.Center;
-					row.TopPadding = num;
-					row.BottomPadding = num;
+					row.TopPadding = rowPadding;
+					row.BottomPadding = rowPadding;
 					row = table.AddRow();
 					cell = row.Cells[0];
 					StampaProgrammazione.SetP(cell.AddParagraph(dp.MessaggiSms[2]), false, ParagraphAlignment.Left, StampaProgrammazione.getDim(dp.MessaggiSms[2].Length), -100.0, -1.0);
 					cell.VerticalAlignment = VerticalAlignment.Center;
-					row.TopPadding = num;
-					row.BottomPadding = num;
+					row.TopPadding = rowPadding;
+					row.BottomPadding = rowPadding;
 					row = table.AddRow();
 					cell = row.Cells[0];
 					StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT("LblSms4")), true, ParagraphAlignment.Left, 10.0, -100.0, -1.0);
 					cell.VerticalAlignment = VerticalAlignment.Center;
-					row.TopPadding = num;
-					row.BottomPadding = num;
+					row.TopPadding = rowPadding;
+					row.BottomPadding = rowPadding;
 					row = table.AddRow();
 					cell = row.Cells[0];
 					StampaProgrammazione.SetP(cell.AddParagraph(dp.MessaggiSms[3]), false, ParagraphAlignment.Left, StampaProgrammazione.getDim(dp.MessaggiSms[3].Length), -100.0, -1.0);
 					cell.VerticalAlignment = VerticalAlignment.Center;
-					row.TopPadding = num;
-					row.BottomPadding = num;
+					row.TopPadding = rowPadding;
+					row.BottomPadding = rowPadding;
 					document.LastSection.Add(table);
 					paragraph = document.LastSection.AddParagraph(StampaProgrammazione.GetT("MnuLinesOp"), "Heading1b");
 					paragraph.AddBookmark("MnuLinesOp");
@@ -343,22 +343,22 @@ namespace Multivox_Programmer.Classi
 					StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT("LblGsmDelay")), false, default(ParagraphAlignment), 0.0, -100.0, -1.0);
 					cell = row.Cells[1];
 					StampaProgrammazione.SetP(cell.AddParagraph(dp.OpzioniLinee.RitardoAnomaliaGsm.ToString()), false, default(ParagraphAlignment), 0.0, -100.0, -1.0);
-					row.TopPadding = num;
-					row.BottomPadding = num;
+					row.TopPadding = rowPadding;
+					row.BottomPadding = rowPadding;
 					row = table3.AddRow();
 					cell = row.Cells[0];
 					StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT("LblBip")), false, default(ParagraphAlignment), 0.0, -100.0, -1.0);
 					cell = row.Cells[1];
 					StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT(dp.OpzioniLinee.BipAnomalia ? "LblYes" : "LblNo")), dp.OpzioniLinee.BipAnomalia, default(ParagraphAlignment), 0.0, -100.0, -1.0);
-					row.TopPadding = num;
-					row.BottomPadding = num;
+					row.TopPadding = rowPadding;
+					row.BottomPadding = rowPadding;
 					row = table3.AddRow();
 					cell = row.Cells[0];
 					StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT("LblCreditControl")), false, default(ParagraphAlignment), 0.0, -100.0, -1.0);
 					cell = row.Cells[1];
 					StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT(dp.OpzioniLinee.ControlloCredito ? "LblYes" : "LblNo")), dp.OpzioniLinee.ControlloCredito, default(ParagraphAlignment), 0.0, -100.0, -1.0);
-					row.TopPadding = num;
-					row.BottomPadding = num;
+					row.TopPadding = rowPadding;
+					row.BottomPadding = rowPadding;
 					// The credit-threshold row is only meaningful when credit control is on, so it
 					// is added only then.
 					if (dp.OpzioniLinee.ControlloCredito)
@@ -368,8 +368,8 @@ namespace Multivox_Programmer.Classi
 						StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT("LblCredit")), false, default(ParagraphAlignment), 0.0, -100.0, -1.0);
 						cell = row.Cells[1];
 						StampaProgrammazione.SetP(cell.AddParagraph(dp.OpzioniLinee.SogliaCredito.ToString()), false, default(ParagraphAlignment), 0.0, -100.0, -1.0);
-						row.TopPadding = num;
-						row.BottomPadding = num;
+						row.TopPadding = rowPadding;
+						row.BottomPadding = rowPadding;
 					}
 					cell = row2.Cells[1];
 					table3 = cell.Elements.AddTable();
@@ -389,15 +389,15 @@ namespace Multivox_Programmer.Classi
 							// The format prints day, full month name and time without a year,
 							// using the current culture's month names.
 							StampaProgrammazione.SetP(cell.AddParagraph(dp.OpzioniLinee.ScadenzaSim.ToString("dd/MMMM  HH:mm")), false, default(ParagraphAlignment), 0.0, -100.0, -1.0);
-							row.TopPadding = num;
-							row.BottomPadding = num;
+							row.TopPadding = rowPadding;
+							row.BottomPadding = rowPadding;
 							row = table3.AddRow();
 							cell = row.Cells[0];
 							cell.AddParagraph(StampaProgrammazione.GetT("LblSimAutoExp"));
 							cell = row.Cells[1];
 							StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT(dp.OpzioniLinee.ScadenzaSimAuto.ToString())), false, default(ParagraphAlignment), 0.0, -100.0, -1.0);
-							row.TopPadding = num;
-							row.BottomPadding = num;
+							row.TopPadding = rowPadding;
+							row.BottomPadding = rowPadding;
 						}
 						else
 						{
@@ -406,8 +406,8 @@ namespace Multivox_Programmer.Classi
 							cell.AddParagraph(StampaProgrammazione.GetT("LblSimExpire"));
 							cell = row.Cells[1];
 							StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT("LblTimerOff")), false, default(ParagraphAlignment), 0.0, -100.0, -1.0);
-							row.TopPadding = num;
-							row.BottomPadding = num;
+							row.TopPadding = rowPadding;
+							row.BottomPadding = rowPadding;
 						}
 					}
 					row = table3.AddRow();
@@ -415,22 +415,22 @@ namespace Multivox_Programmer.Classi
 					cell.AddParagraph(StampaProgrammazione.GetT("LblTestSms"));
 					cell = row.Cells[1];
 					StampaProgrammazione.SetP(cell.AddParagraph(dp.OpzioniLinee.TestSmsAbilitato ? dp.OpzioniLinee.TestSms.ToString("HH:mm") : StampaProgrammazione.GetT("LblTimerOff")), false, default(ParagraphAlignment), 0.0, -100.0, -1.0);
-					row.TopPadding = num;
-					row.BottomPadding = num;
+					row.TopPadding = rowPadding;
+					row.BottomPadding = rowPadding;
 					row = table3.AddRow();
 					cell = row.Cells[0];
 					cell.AddParagraph(StampaProgrammazione.GetT("LblMulticontrol"));
 					cell = row.Cells[1];
 					StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT(dp.OpzioniLinee.NumeroMulticontrol)), false, default(ParagraphAlignment), 0.0, -100.0, -1.0);
-					row.TopPadding = num;
-					row.BottomPadding = num;
+					row.TopPadding = rowPadding;
+					row.BottomPadding = rowPadding;
 					row = table3.AddRow();
 					cell = row.Cells[0];
 					cell.AddParagraph(StampaProgrammazione.GetT("LblPrefix"));
 					cell = row.Cells[1];
 					StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT(dp.OpzioniLinee.PrefissoInternazionale)), false, default(ParagraphAlignment), 0.0, -100.0, -1.0);
-					row.TopPadding = num;
-					row.BottomPadding = num;
+					row.TopPadding = rowPadding;
+					row.BottomPadding = rowPadding;
 					document.LastSection.Add(table2);
 					if (pp.IntDeviceVersion == 0 || pp.IntDeviceVersion >= 20)
 					{
@@ -453,8 +453,8 @@ namespace Multivox_Programmer.Classi
 						// TipoDispositivo 0 is shown as slave; any other value is shown as master.
 						StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT((datiJammer.TipoDispositivo == 0) ? "lblSlave" : "lblMaster")), false, ParagraphAlignment.Left, 0.0, -100.0, -1.0);
 						cell.VerticalAlignment = VerticalAlignment.Center;
-						row.TopPadding = num;
-						row.BottomPadding = num;
+						row.TopPadding = rowPadding;
+						row.BottomPadding = rowPadding;
 						row = table.AddRow();
 						cell = row.Cells[0];
 						// The label key gets a suffix chosen by device type ("M" for type 0, "S"
@@ -465,8 +465,8 @@ namespace Multivox_Programmer.Classi
 						cell = row.Cells[1];
 						StampaProgrammazione.SetP(cell.AddParagraph(datiJammer.NumTelRem), false, ParagraphAlignment.Left, 0.0, -100.0, -1.0);
 						cell.VerticalAlignment = VerticalAlignment.Center;
-						row.TopPadding = num;
-						row.BottomPadding = num;
+						row.TopPadding = rowPadding;
+						row.BottomPadding = rowPadding;
 						row = table.AddRow();
 						cell = row.Cells[0];
 						StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT("LabelTimeoutCtrl")), false, ParagraphAlignment.Right, 0.0, -100.0, -1.0);
@@ -474,8 +474,8 @@ namespace Multivox_Programmer.Classi
 						cell = row.Cells[1];
 						StampaProgrammazione.SetP(cell.AddParagraph(datiJammer.TimeoutCtrl.ToString() + " " + StampaProgrammazione.GetT("lblMinuti")), false, ParagraphAlignment.Left, 0.0, -100.0, -1.0);
 						cell.VerticalAlignment = VerticalAlignment.Center;
-						row.TopPadding = num;
-						row.BottomPadding = num;
+						row.TopPadding = rowPadding;
+						row.BottomPadding = rowPadding;
 						// The confirmation type is shown only for type 0, and the attempt count
 						// and SMS text only for type 1. Any other type value shows just the three
 						// common rows.
@@ -488,8 +488,8 @@ namespace Multivox_Programmer.Classi
 							cell = row.Cells[1];
 							StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT((datiJammer.TipoConferma == 0) ? "lblSoloSquillo" : "lblConfRisp")), false, ParagraphAlignment.Left, 0.0, -100.0, -1.0);
 							cell.VerticalAlignment = VerticalAlignment.Center;
-							row.TopPadding = num;
-							row.BottomPadding = num;
+							row.TopPadding = rowPadding;
+							row.BottomPadding = rowPadding;
 						}
 						if (datiJammer.TipoDispositivo == 1)
 						{
@@ -500,8 +500,8 @@ namespace Multivox_Programmer.Classi
 							cell = row.Cells[1];
 							StampaProgrammazione.SetP(cell.AddParagraph(datiJammer.NumTentativi.ToString()), false, ParagraphAlignment.Left, 0.0, -100.0, -1.0);
 							cell.VerticalAlignment = VerticalAlignment.Center;
-							row.TopPadding = num;
-							row.BottomPadding = num;
+							row.TopPadding = rowPadding;
+							row.BottomPadding = rowPadding;
 							row = table.AddRow();
 							cell = row.Cells[0];
 							StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT("LabelMessSMS")), false, ParagraphAlignment.Right, 0.0, -100.0, -1.0);
@@ -509,8 +509,8 @@ namespace Multivox_Programmer.Classi
 							cell = row.Cells[1];
 							StampaProgrammazione.SetP(cell.AddParagraph(datiJammer.messSMS), false, ParagraphAlignment.Left, StampaProgrammazione.getDim(datiJammer.messSMS.Length), -100.0, -1.0);
 							cell.VerticalAlignment = VerticalAlignment.Center;
-							row.TopPadding = num;
-							row.BottomPadding = num;
+							row.TopPadding = rowPadding;
+							row.BottomPadding = rowPadding;
 						}
 						document.LastSection.Add(table);
 					}
@@ -580,7 +580,7 @@ namespace Multivox_Programmer.Classi
 					row.BottomPadding = 2;
 					// Label keys indexed by the integer value of EVENTO_USCITA. Order must follow
 					// the enum, and an event value above 7 would index past the end.
-					string[] array = new string[]
+					string[] eventKeys = new string[]
 					{
 						"LblUnused",
 						"LblTlc",
@@ -592,7 +592,7 @@ namespace Multivox_Programmer.Classi
 						"LblInp4"
 					};
 					// Label keys indexed by IngressoReazione; valid values are 0–4.
-					string[] array2 = new string[]
+					string[] reactionInputKeys = new string[]
 					{
 						"LblNone",
 						"LblInp1",
@@ -605,7 +605,7 @@ namespace Multivox_Programmer.Classi
 						Output output = dp.Outputs[j];
 						row = table.AddRow();
 						cell = row.Cells[0];
-						StampaProgrammazione.SetP(cell.AddParagraph(j + 1 + "-" + StampaProgrammazione.GetT(array[(int)output.Evento])), false, ParagraphAlignment.Center, 8.0, -100.0, -1.0);
+						StampaProgrammazione.SetP(cell.AddParagraph(j + 1 + "-" + StampaProgrammazione.GetT(eventKeys[(int)output.Evento])), false, ParagraphAlignment.Center, 8.0, -100.0, -1.0);
 						EVENTO_USCITA evento = output.Evento;
 						// Outputs with no event or with the GSM-fault event have nothing else to
 						// configure, so columns 1–10 are filled with "not applicable" instead.
@@ -621,7 +621,7 @@ namespace Multivox_Programmer.Classi
 							StampaProgrammazione.SetP(cell.AddParagraph(output.DurataImpulso.ToString()), false, ParagraphAlignment.Left, 8.0, -100.0, -1.0);
 							cell.VerticalAlignment = VerticalAlignment.Center;
 							cell = row.Cells[4];
-							StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT(array2[(int)output.IngressoReazione])), false, ParagraphAlignment.Left, 8.0, -100.0, -1.0);
+							StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT(reactionInputKeys[(int)output.IngressoReazione])), false, ParagraphAlignment.Left, 8.0, -100.0, -1.0);
 							cell.VerticalAlignment = VerticalAlignment.Center;
 							cell = row.Cells[5];
 							StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT((output.FunzioneClip ? "LblYes" : "LblNo"))), output.FunzioneClip, ParagraphAlignment.Left, 8.0, -100.0, -1.0);
@@ -741,7 +741,7 @@ namespace Multivox_Programmer.Classi
 					row.BottomPadding = 2;
 					// One lookup array serves panic keys and medical keys. Each value is cast to
 					// int and must stay within 0–4.
-					string[] array3 = new string[]
+					string[] inputChoiceKeys = new string[]
 					{
 						"LblNone",
 						"LblInp1",
@@ -753,14 +753,14 @@ namespace Multivox_Programmer.Classi
 					cell = row.Cells[0];
 					cell.AddParagraph(StampaProgrammazione.GetT("LblPanicKeys"));
 					cell = row.Cells[1];
-					cell.AddParagraph(StampaProgrammazione.GetT(array3[(int)dp.Antirapina]));
+					cell.AddParagraph(StampaProgrammazione.GetT(inputChoiceKeys[(int)dp.Antirapina]));
 					row.TopPadding = 2;
 					row.BottomPadding = 2;
 					row = table3.AddRow();
 					cell = row.Cells[0];
 					cell.AddParagraph(StampaProgrammazione.GetT("LblMedicalKeys"));
 					cell = row.Cells[1];
-					cell.AddParagraph(StampaProgrammazione.GetT(array3[(int)dp.Soccorso]));
+					cell.AddParagraph(StampaProgrammazione.GetT(inputChoiceKeys[(int)dp.Soccorso]));
 					row.TopPadding = 2;
 					row.BottomPadding = 2;
 					row = table3.AddRow();
@@ -786,7 +786,7 @@ namespace Multivox_Programmer.Classi
 					row.TopPadding = 2;
 					row.BottomPadding = 2;
 					// Input type keys indexed by TipoIngresso; valid values are 0–2.
-					string[] array4 = new string[]
+					string[] inputTypeKeys = new string[]
 					{
 						"LblNu",
 						"LblNormC",
@@ -802,7 +802,7 @@ namespace Multivox_Programmer.Classi
 						cell = row.Cells[1];
 						cell.AddParagraph(dp.Ingressi[j].LabelIngresso);
 						cell = row.Cells[2];
-						StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT(array4[(int)dp.Ingressi[j].TipoIngresso])), false, default(ParagraphAlignment), 0.0, -100.0, -1.0);
+						StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT(inputTypeKeys[(int)dp.Ingressi[j].TipoIngresso])), false, default(ParagraphAlignment), 0.0, -100.0, -1.0);
 						row.TopPadding = 2;
 						row.BottomPadding = 2;
 					}
@@ -928,9 +928,9 @@ namespace Multivox_Programmer.Classi
 						// is [0, Length/2); for l = 1 the start is Length/2 and the end is
 						// Length/(2-1) = Length. With 32 codes, the left table shows 1–16 and the
 						// right table shows 17–32.
-						int num4 = l * (dp.CodiciUtente.Length / 2);
-						int num5 = dp.CodiciUtente.Length / (2 - l);
-						for (int j = num4; j < num5; j++)
+						int firstCode = l * (dp.CodiciUtente.Length / 2);
+						int endCode = dp.CodiciUtente.Length / (2 - l);
+						for (int j = firstCode; j < endCode; j++)
 						{
 							UserCode userCode = dp.CodiciUtente[j];
 							row = table3.AddRow();
@@ -1040,64 +1040,64 @@ namespace Multivox_Programmer.Classi
 						// brackets.
 						for (int k = 0; k <= 3; k++)
 						{
-							string text5 = StampaProgrammazione.GetT("MsgNA");
+							string slotText = StampaProgrammazione.GetT("MsgNA");
 							if (programmatoreOrario.Programma[k].Attivato)
 							{
 								ProgrammaOrario programma = programmatoreOrario.Programma[k];
-								string text6 = "";
-								string text7 = "";
+								string actionText = "";
+								string codeList = "";
 								switch (programma.AzioneProgramma)
 								{
 								case AZIONE_PROGRAMMA.NESSUNA:
-									text6 = StampaProgrammazione.GetT("LblAct0");
+									actionText = StampaProgrammazione.GetT("LblAct0");
 									break;
 								case AZIONE_PROGRAMMA.ATTIVA_COMANDO:
 									// Command 1 uses the first pair of labels; any other command
 									// value uses the second pair.
 									if (programma.Comando == 1)
 									{
-										text6 = StampaProgrammazione.GetT("LblAct1");
+										actionText = StampaProgrammazione.GetT("LblAct1");
 									}
 									else
 									{
-										text6 = StampaProgrammazione.GetT("LblAct3");
+										actionText = StampaProgrammazione.GetT("LblAct3");
 									}
 									break;
 								case AZIONE_PROGRAMMA.DISATTIVA_COMANDO:
 									if (programma.Comando == 1)
 									{
-										text6 = StampaProgrammazione.GetT("LblAct2");
+										actionText = StampaProgrammazione.GetT("LblAct2");
 									}
 									else
 									{
-										text6 = StampaProgrammazione.GetT("LblAct4");
+										actionText = StampaProgrammazione.GetT("LblAct4");
 									}
 									break;
 								case AZIONE_PROGRAMMA.ABITITA_CODICE:
-									text6 = StampaProgrammazione.GetT("LblAct5");
+									actionText = StampaProgrammazione.GetT("LblAct5");
 									// Lists the 1-based numbers of the selected codes, each
 									// followed by ", ".
 									for (int l = 0; l < programma.Codici.Length; l++)
 									{
-										string text8 = text7;
-										text7 = text8 + (programma.Codici[l] ? ((l + 1).ToString() + ", ") : "");
+										string text8 = codeList;
+										codeList = text8 + (programma.Codici[l] ? ((l + 1).ToString() + ", ") : "");
 									}
 									break;
 								case AZIONE_PROGRAMMA.DISABILITA_CODICE:
-									text6 = StampaProgrammazione.GetT("LblAct6");
+									actionText = StampaProgrammazione.GetT("LblAct6");
 									for (int l = 0; l < programma.Codici.Length; l++)
 									{
-										string text9 = text7;
-										text7 = text9 + (programma.Codici[l] ? ((l + 1).ToString() + ", ") : "");
+										string text9 = codeList;
+										codeList = text9 + (programma.Codici[l] ? ((l + 1).ToString() + ", ") : "");
 									}
 									break;
 								}
 								// Trims the trailing ", " and adds a leading space. For example,
 								// codes 1 and 3 give "1, 3, ", which becomes " 1, 3", and the cell
 								// reads "08:30 - [label 1, 3] ".
-								if (!string.IsNullOrEmpty(text7))
+								if (!string.IsNullOrEmpty(codeList))
 								{
-									text7 = " " + text7.Trim(new char[]
+									codeList = " " + codeList.Trim(new char[]
 									{
 										' '
 									}).Trim(new char[]
@@ -1105,10 +1105,10 @@ namespace Multivox_Programmer.Classi
 										','
 									});
 								}
-								text5 = programma.Orario.ToString("HH:mm") + " - [" + text6 + text7 + "] ";
+								slotText = programma.Orario.ToString("HH:mm") + " - [" + actionText + codeList + "] ";
 							}
 							cell = row.Cells[3 + k];
-							StampaProgrammazione.SetP(cell.AddParagraph(text5), false, ParagraphAlignment.Center, 6.5, -100.0, -1.0);
+							StampaProgrammazione.SetP(cell.AddParagraph(slotText), false, ParagraphAlignment.Center, 6.5, -100.0, -1.0);
 							cell.VerticalAlignment = VerticalAlignment.Center;
 						}
 						// Seven weekday flags map to cells 7–13.
@@ -1171,9 +1171,9 @@ namespace Multivox_Programmer.Classi
 						// Splits the holidays into four equal column blocks of Length/4 entries
 						// each. With 16 holidays, block 0 shows F1–F4, block 1 shows F5–F8, and so
 						// on.
-						int num7 = l * (dp.Festivi.Length / 4);
-						int num8 = (l + 1) * (dp.Festivi.Length / 4);
-						for (int j = num7; j < num8; j++)
+						int firstHoliday = l * (dp.Festivi.Length / 4);
+						int endHoliday = (l + 1) * (dp.Festivi.Length / 4);
+						for (int j = firstHoliday; j < endHoliday; j++)
 						{
 							Festivo festivo = dp.Festivi[j];
 							row = table3.AddRow();
@@ -1201,7 +1201,7 @@ namespace Multivox_Programmer.Classi
 					return StampaProgrammazione.RenderTh(new object[]
 					{
 						document,
-						text
+						pdfPath
 					});
 				}
 			}
@@ -1482,27 +1482,27 @@ namespace Multivox_Programmer.Classi
 			Paragraph paragraph = section.AddParagraph();
 			paragraph.Format.SpaceAfter = "0.5cm";
 			Globali.Check_Path(System.IO.Path.Combine(Globali.Data_Path, "img"));
-			string text = System.IO.Path.Combine(Globali.Data_Path, "img", "Multivox.png");
+			string imagePath = System.IO.Path.Combine(Globali.Data_Path, "img", "Multivox.png");
 			// The image file is deleted and rewritten from resources so the cover always shows the
 			// embedded image. If the delete fails, the existing file stays and is used as it is.
-			if (System.IO.File.Exists(text))
+			if (System.IO.File.Exists(imagePath))
 			{
 				try
 				{
-					System.IO.File.Delete(text);
+					System.IO.File.Delete(imagePath);
 				}
 				catch (Exception)
 				{
 				}
 			}
-			System.IO.FileInfo fileInfo = new System.IO.FileInfo(text);
+			System.IO.FileInfo fileInfo = new System.IO.FileInfo(imagePath);
 			if (!fileInfo.Exists)
 			{
 				Bitmap multivox = Multivox_Programmer.Properties.Resources.Multivox;
 				multivox.Save(fileInfo.FullName, System.Drawing.Imaging.ImageFormat.Png);
 			}
 			MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource.ImageSourceImpl = new PdfSharpCore.Utils.ImageSharpImageSource<SixLabors.ImageSharp.PixelFormats.Rgba32>();
-			MigraDocCore.DocumentObjectModel.Shapes.Image image = section.AddImage(MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource.FromFile(text));
+			MigraDocCore.DocumentObjectModel.Shapes.Image image = section.AddImage(MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource.FromFile(imagePath));
 			image.Width = "15cm";
 			paragraph = section.AddParagraph(versioni);
 			paragraph.AddBookmark("MnuInfo");
@@ -1525,18 +1525,18 @@ namespace Multivox_Programmer.Classi
 			// The date is a field filled in at render time, not when the document is built.
 			paragraph.AddDateField();
 			Globali.Check_Path(System.IO.Path.Combine(Globali.Data_Path, "img"));
-			text = System.IO.Path.Combine(Globali.Data_Path, "img", "dalvidor.png");
-			if (System.IO.File.Exists(text))
+			imagePath = System.IO.Path.Combine(Globali.Data_Path, "img", "dalvidor.png");
+			if (System.IO.File.Exists(imagePath))
 			{
 				try
 				{
-					System.IO.File.Delete(text);
+					System.IO.File.Delete(imagePath);
 				}
 				catch (Exception)
 				{
 				}
 			}
-			fileInfo = new System.IO.FileInfo(text);
+			fileInfo = new System.IO.FileInfo(imagePath);
 			if (!fileInfo.Exists)
 			{
 				Bitmap dalvidor = Multivox_Programmer.Properties.Resources.LogoDalvidor;
@@ -1544,7 +1544,7 @@ namespace Multivox_Programmer.Classi
 			}
 			paragraph = section.AddParagraph();
 			paragraph.Format.SpaceBefore = "1.8cm";
-			image = section.AddImage(MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource.FromFile(text));
+			image = section.AddImage(MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource.FromFile(imagePath));
 			image.Width = "8cm";
 			image.Left = "8cm";
 		}
