@@ -362,8 +362,7 @@ namespace Combinet_Programmer {
                         // the rejected one.
                         CommPort.PortName = string.Format("COM{0}", m_PortaSeriale);
                         RegistryKey regKey = Registry.CurrentUser.OpenSubKey(strRegistryKey, true);
-                        string regWriteValue = "Serial Port";
-                        regKey.SetValue(regWriteValue, m_PortaSeriale.ToString());
+                        regKey.SetValue("Serial Port", m_PortaSeriale.ToString());
                     }
                 }
             }
@@ -380,8 +379,7 @@ namespace Combinet_Programmer {
                 DisableMainForm();
                 // Salva su un buffer locale il DataProgramming letto, in caso di annullamento della scrittura
                 dp_backup = GetDataProgramming();
-                byte[] backup = dp_backup.Serialize();
-                programmer.Buffer = backup;
+                programmer.Buffer = dp_backup.Serialize();
                 // Istanzia un controller sul thread relativo e lo esegue
                 tr = new Thread(programmer.FullReading);
                 tr.Start();
@@ -612,8 +610,7 @@ namespace Combinet_Programmer {
 			programmer.NumeroRemoto = numero;
             programmer.WaitSmsDelay = iWaitSmsDelay;
             dp_backup = GetDataProgramming();
-            byte[] backup = dp_backup.Serialize();
-            programmer.Buffer = backup;
+            programmer.Buffer = dp_backup.Serialize();
 			tr = new Thread(programmer.FullRemoteProgramming);
 			tr.Start();			
 		}
@@ -714,9 +711,8 @@ namespace Combinet_Programmer {
 
             // Salva su un buffer locale il DataProgramming letto, in caso di annullamento della scrittura
             dp_backup = GetDataProgramming();
-            byte[] backup = dp_backup.Serialize();
 
-            programmer.Buffer = backup;
+            programmer.Buffer = dp_backup.Serialize();
             // Istanzia un controller sul thread relativo e lo esegue
             tr = new Thread(programmer.FullProgramming);
             tr.Start();

@@ -51,11 +51,10 @@ namespace Combinet_Programmer
 			{
 				if (e.TypeEvent == TYPE_EVENT.Reading)
 				{
-					byte[] result = programmer.Buffer;
 					// The read buffer is deserialized into the backup copy, shown in the fields,
 					// then compared with the fields so the title marker reflects whether the
 					// screen still matches the device.
-					dp_backup.Deserialize(result);
+					dp_backup.Deserialize(programmer.Buffer);
 					Invoke(new DelegateProgrammingParameter(SetFields), dp_backup);
 					Invoke(new DelegateVoidParameter(CheckDataProgrammingChange1));
 					MessageBox.Show(GetLabel("MsgLoadOk"));
@@ -183,8 +182,7 @@ namespace Combinet_Programmer
 						String message = GetLabel("MsgPortErr");
 						String caption = GetLabel("MsgCapPortErr");
 						MessageBoxButtons buttons = MessageBoxButtons.OK;
-						DialogResult result;
-						result = MessageBox.Show(message, caption, buttons, MessageBoxIcon.Error);
+						MessageBox.Show(message, caption, buttons, MessageBoxIcon.Error);
 					}
 					else if (!messageForm.IsDisposed)
 					{
@@ -204,8 +202,7 @@ namespace Combinet_Programmer
 						String message = GetLabel("MsgPortErr");
 						String caption = GetLabel("MsgCapPortErr");
 						MessageBoxButtons buttons = MessageBoxButtons.OK;
-						DialogResult result;
-						result = MessageBox.Show(message, caption, buttons, MessageBoxIcon.Error);
+						MessageBox.Show(message, caption, buttons, MessageBoxIcon.Error);
 					}
 					else if (!recForm.IsDisposed)
 					{
@@ -231,8 +228,7 @@ namespace Combinet_Programmer
 					String message = GetLabel("MsgPortErr");
 					String caption = GetLabel("MsgCapPortErr");
 					MessageBoxButtons buttons = MessageBoxButtons.OK;
-					DialogResult result;
-					result = MessageBox.Show(message, caption, buttons, MessageBoxIcon.Error);
+					MessageBox.Show(message, caption, buttons, MessageBoxIcon.Error);
 				}
 				// Progress bar and status text are hidden at the end of every error path.
 				Invoke(new DelegateBoolParameter(SetVisible), false);
@@ -249,8 +245,7 @@ namespace Combinet_Programmer
 						String message = GetLabel("MsgTimeErr");
 						String caption = GetLabel("MsgCapTimeErr");
 						MessageBoxButtons buttons = MessageBoxButtons.OK;
-						DialogResult result;
-						result = MessageBox.Show(message, caption, buttons, MessageBoxIcon.Error);
+						MessageBox.Show(message, caption, buttons, MessageBoxIcon.Error);
 					}
 					else if (!messageForm.IsDisposed)
 					{
@@ -268,8 +263,7 @@ namespace Combinet_Programmer
 						String message = GetLabel("MsgTimeErr");
 						String caption = GetLabel("MsgCapTimeErr");
 						MessageBoxButtons buttons = MessageBoxButtons.OK;
-						DialogResult result;
-						result = MessageBox.Show(message, caption, buttons, MessageBoxIcon.Error);
+						MessageBox.Show(message, caption, buttons, MessageBoxIcon.Error);
 					}
 					else if (!recForm.IsDisposed)
 					{
@@ -295,8 +289,7 @@ namespace Combinet_Programmer
 					String message = GetLabel("MsgTimeErr");
 					String caption = GetLabel("MsgCapTimeErr");
 					MessageBoxButtons buttons = MessageBoxButtons.OK;
-					DialogResult result;
-					result = MessageBox.Show(message, caption, buttons, MessageBoxIcon.Error);
+					MessageBox.Show(message, caption, buttons, MessageBoxIcon.Error);
 				}
 				Invoke(new DelegateBoolParameter(SetVisible), false);
 				Invoke(new DelegateBoolParameter(SetTextVisible), false);

@@ -28,12 +28,11 @@ namespace Combinet_Programmer
                     if (xmlr.IsStartElement())
                     {
                         string str = xmlr.Name;
-                        string str1 = str;
                         if (str != null)
                         {
                             // Unknown children are ignored, and a repeated element overwrites the
                             // earlier value.
-                            if (str1 == "technician")
+                            if (str == "technician")
                             {
                                 // A child without "val" leaves the current code untouched instead
                                 // of blanking it.
@@ -47,7 +46,7 @@ namespace Combinet_Programmer
                                 dp.Codici = codici;
                                 continue;
                             }
-                            else if (str1 != "user")
+                            else if (str != "user")
                             {
                                 continue;
                             }
@@ -83,10 +82,9 @@ namespace Combinet_Programmer
                     if (xmlr.IsStartElement())
                     {
                         string str = xmlr.Name;
-                        string str1 = str;
                         if (str != null)
                         {
-                            if (str1 == "call-number")
+                            if (str == "call-number")
                             {
                                 if ((attribute = xmlr.GetAttribute("val")) == null)
                                 {
@@ -98,7 +96,7 @@ namespace Combinet_Programmer
                                 parametri.NumeroChiamate = int.Parse(attribute);
                                 dp.ParametriChiamata = parametri;
                             }
-                            else if (str1 != "repetitions")
+                            else if (str != "repetitions")
                             {
                                 continue;
                             }
@@ -132,10 +130,9 @@ namespace Combinet_Programmer
                     if (xmlr.IsStartElement())
                     {
                         string str = xmlr.Name;
-                        string str1 = str;
                         if (str != null)
                         {
-                            switch (str1)
+                            switch (str)
                             {
                                 // Each case leaves its field untouched when "val" is missing, so
                                 // defaults already in dp.OpzioniLinee survive.
@@ -307,10 +304,9 @@ namespace Combinet_Programmer
                     if (xmlr.IsStartElement())
                     {
                         string str = xmlr.Name;
-                        string str1 = str;
                         if (str != null)
                         {
-                            switch (str1)
+                            switch (str)
                             {
                                 case "event":
                                     {
@@ -474,10 +470,9 @@ namespace Combinet_Programmer
                     if (xmlr.IsStartElement())
                     {
                         string str = xmlr.Name;
-                        string str1 = str;
                         if (str != null)
                         {
-                            if (str1 == "number")
+                            if (str == "number")
                             {
                                 if (xmlr.IsEmptyElement)
                                 {
@@ -485,7 +480,7 @@ namespace Combinet_Programmer
                                 }
                                 dp.ClipNumbers[index].Number = xmlr.ReadString();
                             }
-                            else if (str1 != "commands")
+                            else if (str != "commands")
                             {
                                 continue;
                             }
@@ -581,10 +576,9 @@ namespace Combinet_Programmer
                     if (xmlr.IsStartElement())
                     {
                         string str = xmlr.Name;
-                        string str1 = str;
                         if (str != null)
                         {
-                            switch (str1)
+                            switch (str)
                             {
                                 case "number":
                                     {

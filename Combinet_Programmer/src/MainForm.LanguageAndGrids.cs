@@ -482,8 +482,7 @@ namespace Combinet_Programmer
             int index = 0;
             GridViewUscite.Tag = index;
             LabelUscita.Text = GetLabel("LblOutput") + " " + (index + 1);
-            Output o = dp.Outputs[index];
-            SetFields_Uscita(o);
+            SetFields_Uscita(dp.Outputs[index]);
         }
 
         private void FillGridRow_Uscite(int index)
@@ -533,10 +532,11 @@ namespace Combinet_Programmer
                 if (m_Outputs[index].Evento == EVENTO_USCITA.TELECOMANDO)
                 {
                     // The feedback cell reuses the text of ComboBoxIngressoReazione.Items, with
-                    // the enum value used as the item index. This is why SetLanguageSettings
-                    // retranslates those combo items before it refills the output grid, and why
-                    // the enum must stay aligned with the six combo entries.
-                    sa[3] = (string)ComboBoxIngressoReazione.Items[(int)m_Outputs[index].IngressoReazione];
+                    // the IngressoReazione number (an int, 0 to 5) used as the item index. This is
+                    // why SetLanguageSettings retranslates those combo items before it refills the
+                    // output grid, and why those numbers must stay aligned with the six combo
+                    // entries.
+                    sa[3] = (string)ComboBoxIngressoReazione.Items[m_Outputs[index].IngressoReazione];
                     sa[4] = (!m_Outputs[index].FunzioneClip) ? GetLabel("LblNo"): GetLabel("LblYes");
                     sa[5] = m_Outputs[index].CodiceSmsOn;
                     sa[6] = m_Outputs[index].CodiceSmsOff;
@@ -602,8 +602,7 @@ namespace Combinet_Programmer
             int index = 0;
             GridViewNumeri.Tag = index;
             LabelMemoriaTelefonica.Text = GetLabel("LblMem") + " " + (index + 1);
-            PhoneNumber pn = dp[index];
-            SetFields_MemoriaTelefonica(pn);
+            SetFields_MemoriaTelefonica(dp[index]);
             TextBoxNumeroTelefonico.Focus();
         }
         private void FillGridRow_Numeri(int index)
@@ -648,10 +647,9 @@ namespace Combinet_Programmer
                     break;
                 ca[idx] = (char)buffer[pos + idx];
             }
-            string ritorno = new string(ca);
             // Only '\0' is trimmed, so spaces inside the field are kept. A field made entirely of
             // 0x80 or zero bytes comes back as an empty string.
-            return ritorno.Trim(new char[]{'\0'});
+            return new string(ca).Trim(new char[]{'\0'});
         }
         /***********************************************************************/
     }

@@ -62,7 +62,7 @@ namespace Combinet_Programmer
             writer.WriteString("COMBINET 5");
             writer.WriteEndElement();
             writer.WriteStartElement("version");
-            writer.WriteString(string.Format("{0}", version));
+            writer.WriteString(version);
             writer.WriteEndElement();
 
 
@@ -175,22 +175,22 @@ namespace Combinet_Programmer
                     else
                         if (j == 4)
                         {
-                            writer.WriteAttributeString(string.Format("low-batt"), dp[i].AssociazioneSms[j] ? "1" : "0");
+                            writer.WriteAttributeString("low-batt", dp[i].AssociazioneSms[j] ? "1" : "0");
                         }
                         else
                             if (j == 5)
                             {
-                                writer.WriteAttributeString(string.Format("low-credit"), dp[i].AssociazioneSms[j] ? "1" : "0");
+                                writer.WriteAttributeString("low-credit", dp[i].AssociazioneSms[j] ? "1" : "0");
                             }
                             else
                                 if (j == 6)
                                 {
-                                    writer.WriteAttributeString(string.Format("sim-expire"), dp[i].AssociazioneSms[j] ? "1" : "0");
+                                    writer.WriteAttributeString("sim-expire", dp[i].AssociazioneSms[j] ? "1" : "0");
                                 }
                                 else
                                     if (j == 7)
                                     {
-                                        writer.WriteAttributeString(string.Format("sms-test"), dp[i].AssociazioneSms[j] ? "1" : "0");
+                                        writer.WriteAttributeString("sms-test", dp[i].AssociazioneSms[j] ? "1" : "0");
                                     }
                 }
                 // The jammer flag is kept apart from the association array and written after it,
@@ -583,7 +583,6 @@ namespace Combinet_Programmer
             // Tasto invio
             if (e.KeyChar == (char)13)
             {
-                TextBox tb = (TextBox)sender;
                 SendKeys.Send("\t");
                 return;
             }
@@ -1063,8 +1062,6 @@ namespace Combinet_Programmer
         }
         private void CheckBoxIngresso_CheckedChanged(object sender, EventArgs e)
         {
-            CheckBox cb = (CheckBox)sender;
-
             PhoneNumber_CheckChange();
         }
 

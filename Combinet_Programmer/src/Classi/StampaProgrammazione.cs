@@ -948,11 +948,7 @@ namespace Combinet_Programmer.Classi
 
                         // RenderPdf takes one object, so the document and the file name are packed
                         // in that order. RenderPdf casts them back by position.
-                        object[] o1 = new object[] {document,_filename};
-
-                        bool _ret = RenderPdf(o1);
-
-                        return _ret;
+                        return RenderPdf(new object[] {document,_filename});
 
                     }
                 }
@@ -1278,9 +1274,7 @@ namespace Combinet_Programmer.Classi
             paragraph.Format.LineSpacing = "0.8cm";
             paragraph.Format.LineSpacingRule = MigraDocCore.DocumentObjectModel.LineSpacingRule.Exactly;
 
-            string _t = GetT("Data");
-
-            paragraph = section.AddParagraph(_t + ": ");
+            paragraph = section.AddParagraph(GetT("Data") + ": ");
             // This date field is filled in at render time, not when the document is built.
             paragraph.AddDateField();
 

@@ -46,7 +46,7 @@ namespace WaveLib.AudioMixer
                 {
                     // A copy counts as the stored control when Id and Name match and Line is the
                     // very same object; only the first such match is removed.
-                    if (item.Id == mixerControl.Id && item.Name == mixerControl.Name && (object)item.Line == (object)mixerControl.Line)
+                    if (item.Id == mixerControl.Id && item.Name == mixerControl.Name && item.Line == mixerControl.Line)
                     {
                         found = item;
                         break;
