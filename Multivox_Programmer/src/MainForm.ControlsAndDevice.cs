@@ -278,8 +278,7 @@ namespace Multivox_Programmer
             // The choice is stored under the current user so the next start opens in the same
             // language.
             RegistryKey objectKey = Registry.CurrentUser.OpenSubKey(strRegistryKey, true);
-            string str = "Language";
-            objectKey.SetValue(str, Language.ToString());
+            objectKey.SetValue("Language", Language.ToString());
             objectKey.Flush();
             objectKey.Close();
 
@@ -398,8 +397,7 @@ namespace Multivox_Programmer
                         // The port number is written on every path, so after a failed test the
                         // previous port is saved again.
                         RegistryKey objectKey = Registry.CurrentUser.OpenSubKey(strRegistryKey, true);
-                        string str = "Serial Port";
-                        objectKey.SetValue(str, m_PortaSeriale.ToString());
+                        objectKey.SetValue("Serial Port", m_PortaSeriale.ToString());
                     }
                 }
             }
@@ -420,8 +418,7 @@ namespace Multivox_Programmer
                     // The current settings are serialized and handed to the programmer before the
                     // read starts; dp_backup keeps the same snapshot.
                     dp_backup = GetDataProgramming();
-                    byte[] myBuffer = dp_backup.Serialize();
-                    programmer.Buffer = myBuffer;
+                    programmer.Buffer = dp_backup.Serialize();
 
                     // The transfer runs on a worker thread. The form is disabled first so nothing
                     // can be edited while it runs.
@@ -539,8 +536,7 @@ namespace Multivox_Programmer
                     messageForm.FileError_Programming();
                     return false;
                 }
-                byte[] myBuffer = LoadAudioFile(strFile);
-                programmer.Buffer = myBuffer;
+                programmer.Buffer = LoadAudioFile(strFile);
             }
             catch
             {
@@ -664,8 +660,7 @@ namespace Multivox_Programmer
             programmer.WaitSmsDelay = iWaitSmsDelay;
 
             dp_backup = GetDataProgramming();
-            byte[] myBuffer = dp_backup.Serialize();
-            programmer.Buffer = myBuffer;
+            programmer.Buffer = dp_backup.Serialize();
 
             tr = new Thread(programmer.FullRemoteProgramming);
             tr.Start();
@@ -776,8 +771,7 @@ namespace Multivox_Programmer
             DisableMainForm();
 
             dp_backup = GetDataProgramming();
-            byte[] myBuffer = dp_backup.Serialize();
-            programmer.Buffer = myBuffer;
+            programmer.Buffer = dp_backup.Serialize();
 
            tr = new Thread(programmer.FullProgramming);
            tr.Start();

@@ -129,8 +129,7 @@ namespace Multivox_Programmer
             {
                 if (e.TypeEvent == TYPE_EVENT.Reading)
                 {
-                    byte[] result = programmer.Buffer;
-                    dp_backup.Deserialize(result);
+                    dp_backup.Deserialize(programmer.Buffer);
                     Invoke(new DelegateProgrammingParameter(SetFields), dp_backup);
                     Invoke(new DelegateVoidParameter(CheckDataProgrammingChange));
                     MessageBox.Show(GetLabel("MsgLoadOk"));
@@ -169,8 +168,7 @@ namespace Multivox_Programmer
                     Invoke(new DelegateBoolParameter(SetVisible), false);
                     if (!messageForm.IsDisposed)
                     {
-                        String sTemp = Encoding.ASCII.GetString(programmer.Buffer);
-                        Invoke(new DelegateStringParameter(messageForm.End_Verify), sTemp);
+                        Invoke(new DelegateStringParameter(messageForm.End_Verify), Encoding.ASCII.GetString(programmer.Buffer));
                     }
                     Invoke(new DelegateBoolParameter(SetTextVisible), false);
                 }

@@ -228,9 +228,7 @@ namespace Multivox_Programmer
 			int index = 0;
 			this.GridViewUscite.Tag = index;
 			this.LabelUscita.Text = string.Format("{0} {1}",this.GetLabel("LblOutput"), index + 1);
-			Output o = dp.Outputs[index];
-			
-			SetFields_Uscita(o);			
+			SetFields_Uscita(dp.Outputs[index]);			
 		}
 
 		private void FillGridRow_Uscite(int index)
@@ -339,9 +337,7 @@ namespace Multivox_Programmer
 			this.GridViewProgrammi.Tag = index;
 			// This label uses a fixed text instead of a localized label, unlike the other grids.
 			this.LabelProgramma.Text = string.Format("{0} {1}","Programma", index + 1);
-			ProgrammatoreOrario o = dp.ProgrammatoreOrario[index];
-			
-			SetFields_Programma(o);			
+			SetFields_Programma(dp.ProgrammatoreOrario[index]);			
 		}
 
 		private void FillGridRow_Programmi(int index)
@@ -438,9 +434,7 @@ namespace Multivox_Programmer
 			int index = 0;
 			this.GridViewCodici.Tag = index;
 			this.LabelUserCode.Text = string.Format("{0} {1}", GetLabel("LblUserCode"), index + 1);
-			UserCode o = m_UserCodes[index];
-			
-			SetFields_Codici(o);			
+			SetFields_Codici(m_UserCodes[index]);			
 		}
 
 		private void FillGridRow_Codici(int index)
@@ -488,9 +482,7 @@ namespace Multivox_Programmer
 			int index = 0;
 			this.GridViewFestivi.Tag = index;
 			this.LabelFestivo.Text = string.Format("{0} {1}", GetLabel("LblHoliD"), index + 1);
-			Festivo o = dp.Festivi[index];
-			
-			SetFields_Festivo(o);			
+			SetFields_Festivo(dp.Festivi[index]);			
 		}
 
 		private void FillGridRow_Festivi(int index)
@@ -540,9 +532,7 @@ namespace Multivox_Programmer
 			int index = 0;
 			this.GridViewNumeri.Tag = index;
 			this.LabelMemoriaTelefonica.Text = string.Format("{0} {1}", GetLabel("LblMem"), index + 1);
-			PhoneNumber o = dp[index];
-			
-			SetFields_MemoriaTelefonica(o);
+			SetFields_MemoriaTelefonica(dp[index]);
 			this.TextBoxNumeroTelefonico.Focus();
 		}
 		#endregion

@@ -243,13 +243,10 @@ namespace Multivox_Programmer
             this.SuspendLayout();
 
             #region toolStrip versione 1.0.1.9
-            ToolStripProfessionalRenderer render = new ToolStripProfessionalRenderer(new ProfessionalColorTable() { UseSystemColors = true });
-            this.ToolStripMain.Renderer = render;
+            this.ToolStripMain.Renderer = new ToolStripProfessionalRenderer(new ProfessionalColorTable() { UseSystemColors = true });
             this.ToolStripMain.Top = this.MnuMain.Height + this.ToolBarStripMain.Height;
 
-            ToolStrip ts = this.ToolStripMain;
-
-            ts.Height = base.ClientSize.Height;
+            this.ToolStripMain.Height = base.ClientSize.Height;
             #endregion
 
             this.ToolBarStripMain.Renderer = new ToolStripProfessionalRenderer(new ProfessionalColorTable() { UseSystemColors = true });
@@ -277,7 +274,6 @@ namespace Multivox_Programmer
             // time, and PanelInfo is added back further down.
             foreach (Control ctr in this.Controls)
             {
-                string name = ctr.Name;
                 if (ctr.GetType() == typeof(Panel))
                 {
                     panels.Add(ctr);

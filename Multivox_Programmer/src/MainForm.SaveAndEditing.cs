@@ -648,8 +648,6 @@ namespace Multivox_Programmer
         {
             if (e.KeyChar == (char)13) // new line
             {
-                // tb is assigned but never read. Only the Tab is sent.
-                TextBox tb = (TextBox)sender;
                 SendKeys.Send("\t");
             }
         }

@@ -43,7 +43,6 @@ namespace Multivox_Programmer.Classi
 			{
 				pdfPath = System.IO.Path.Combine(Globali.Programmazione_Path, "ProgramFile.pdf");
 			}
-			bool result;
 			using (SaveFileDialog saveFileDialog = new SaveFileDialog())
 			{
 				saveFileDialog.Filter = StampaProgrammazione.GetT("StampaProgrammazione") + " (*.pdf)|*.pdf|" + StampaProgrammazione.GetT("TuttiFile") + " (*.*)|*.*";
@@ -621,7 +620,7 @@ namespace Multivox_Programmer.Classi
 							StampaProgrammazione.SetP(cell.AddParagraph(output.DurataImpulso.ToString()), false, ParagraphAlignment.Left, 8.0, -100.0, -1.0);
 							cell.VerticalAlignment = VerticalAlignment.Center;
 							cell = row.Cells[4];
-							StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT(reactionInputKeys[(int)output.IngressoReazione])), false, ParagraphAlignment.Left, 8.0, -100.0, -1.0);
+							StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT(reactionInputKeys[output.IngressoReazione])), false, ParagraphAlignment.Left, 8.0, -100.0, -1.0);
 							cell.VerticalAlignment = VerticalAlignment.Center;
 							cell = row.Cells[5];
 							StampaProgrammazione.SetP(cell.AddParagraph(StampaProgrammazione.GetT((output.FunzioneClip ? "LblYes" : "LblNo"))), output.FunzioneClip, ParagraphAlignment.Left, 8.0, -100.0, -1.0);
@@ -753,14 +752,14 @@ namespace Multivox_Programmer.Classi
 					cell = row.Cells[0];
 					cell.AddParagraph(StampaProgrammazione.GetT("LblPanicKeys"));
 					cell = row.Cells[1];
-					cell.AddParagraph(StampaProgrammazione.GetT(inputChoiceKeys[(int)dp.Antirapina]));
+					cell.AddParagraph(StampaProgrammazione.GetT(inputChoiceKeys[dp.Antirapina]));
 					row.TopPadding = 2;
 					row.BottomPadding = 2;
 					row = table3.AddRow();
 					cell = row.Cells[0];
 					cell.AddParagraph(StampaProgrammazione.GetT("LblMedicalKeys"));
 					cell = row.Cells[1];
-					cell.AddParagraph(StampaProgrammazione.GetT(inputChoiceKeys[(int)dp.Soccorso]));
+					cell.AddParagraph(StampaProgrammazione.GetT(inputChoiceKeys[dp.Soccorso]));
 					row.TopPadding = 2;
 					row.BottomPadding = 2;
 					row = table3.AddRow();
@@ -1079,16 +1078,14 @@ namespace Multivox_Programmer.Classi
 									// followed by ", ".
 									for (int l = 0; l < programma.Codici.Length; l++)
 									{
-										string text8 = codeList;
-										codeList = text8 + (programma.Codici[l] ? ((l + 1).ToString() + ", ") : "");
+										codeList += (programma.Codici[l] ? ((l + 1).ToString() + ", ") : "");
 									}
 									break;
 								case AZIONE_PROGRAMMA.DISABILITA_CODICE:
 									actionText = StampaProgrammazione.GetT("LblAct6");
 									for (int l = 0; l < programma.Codici.Length; l++)
 									{
-										string text9 = codeList;
-										codeList = text9 + (programma.Codici[l] ? ((l + 1).ToString() + ", ") : "");
+										codeList += (programma.Codici[l] ? ((l + 1).ToString() + ", ") : "");
 									}
 									break;
 								}
@@ -1207,8 +1204,7 @@ namespace Multivox_Programmer.Classi
 			}
 			// Reached only when the save dialog is cancelled or returns an empty name; no document
 			// is built in that case.
-			result = false;
-			return result;
+			return false;
 		}
 
 		/// <summary>
@@ -1218,32 +1214,27 @@ namespace Multivox_Programmer.Classi
 		/// </summary>
 		private static double getDim(int l)
 		{
-			double result;
 			try
 			{
 				if (l < 80)
 				{
-					result = 9.0;
-					return result;
+					return 9.0;
 				}
 				else
 				{
 					if (l < 100)
 					{
-						result = 7.0;
-						return result;
+						return 7.0;
 					}
 					else
 					{
 						if (l < 125)
 						{
-							result = 6.0;
-							return result;
+							return 6.0;
 						}
 						else
 						{
-							result = 5.5;
-							return result;
+							return 5.5;
 						}
 					}
 				}
@@ -1251,8 +1242,7 @@ namespace Multivox_Programmer.Classi
 			catch (Exception)
 			{
 			}
-			result = 8.0;
-			return result;
+			return 8.0;
 		}
 
 		/// <summary>
