@@ -682,7 +682,7 @@ namespace Combinet_Programmer
                         Outputs[i].FunzioneClip = true;
                         j -= 2;
                     }
-                    Outputs[i].StatoRiposo = (j == 1) ? STATO_RIPOSO.OFF : (STATO_RIPOSO)1;
+                    Outputs[i].StatoRiposo = (j == 1) ? STATO_RIPOSO.OFF : STATO_RIPOSO.ON;
                     if (buffer[183 + 42 * i + 1] > 0)
                     {
                         Outputs[i].TipoUscita = TIPO_USCITA.IMPULSIVA;

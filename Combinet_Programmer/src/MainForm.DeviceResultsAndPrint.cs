@@ -424,15 +424,15 @@ namespace Combinet_Programmer
 
 			switch (lang)
 			{
-				case 0:
+				case (int)LANG.LANG_ITA:
 					fileProfileName += "locale_ita.xml";
 					break;
 
-				case 1:
+				case (int)LANG.LANG_ENG:
 					fileProfileName += "locale_eng.xml";
 					break;
 
-				case 2:
+				case (int)LANG.LANG_FRA:
 					fileProfileName += "locale_fra.xml";
 					break;
 

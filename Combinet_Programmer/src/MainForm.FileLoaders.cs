@@ -326,7 +326,7 @@ namespace Combinet_Programmer
                                             break;
                                         }
                                         // Only "0" maps to 0. Any other text maps to 1.
-                                        dp.Outputs[index].StatoRiposo = (STATO_RIPOSO)(attribute.Equals("0") ? 0 : 1);
+                                        dp.Outputs[index].StatoRiposo = attribute.Equals("0") ? STATO_RIPOSO.OFF : STATO_RIPOSO.ON;
                                         break;
                                     }
                                 case "type":
@@ -335,7 +335,7 @@ namespace Combinet_Programmer
                                         {
                                             break;
                                         }
-                                        dp.Outputs[index].TipoUscita = (TIPO_USCITA)(attribute.Equals("0") ? 0 : 1);
+                                        dp.Outputs[index].TipoUscita = attribute.Equals("0") ? TIPO_USCITA.BISTABILE : TIPO_USCITA.IMPULSIVA;
                                         break;
                                     }
                                 case "pulse-length":

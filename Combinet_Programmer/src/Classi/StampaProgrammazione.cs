@@ -669,11 +669,11 @@ namespace Combinet_Programmer.Classi
                                 // A numeric value of 0 means off at rest, and any other value
                                 // means on. For TipoUscita, 0 means bistable and any other value
                                 // means pulse.
-                                SetP(cell.AddParagraph(GetT((int)o.StatoRiposo == 0 ? "LblOutOff" : "LblOutOn")), false, ParagraphAlignment.Left, 8);
+                                SetP(cell.AddParagraph(GetT(o.StatoRiposo == STATO_RIPOSO.OFF ? "LblOutOff" : "LblOutOn")), false, ParagraphAlignment.Left, 8);
                                 cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                                 cell = row.Cells[2];
-                                SetP(cell.AddParagraph(GetT((int)o.TipoUscita == 0 ? "LblBistable" : "LblPulse")), false, ParagraphAlignment.Left, 8);
+                                SetP(cell.AddParagraph(GetT(o.TipoUscita == TIPO_USCITA.BISTABILE ? "LblBistable" : "LblPulse")), false, ParagraphAlignment.Left, 8);
                                 cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
 
                                 cell = row.Cells[3];
@@ -701,7 +701,7 @@ namespace Combinet_Programmer.Classi
                                 // without feedback has no OFF command, so N/A is printed. For
                                 // example, TipoUscita 1 with IngressoReazione 0 gives N/A in
                                 // columns 7 and 9.
-                                if ((int)o.TipoUscita == 0 || o.IngressoReazione > 0)
+                                if (o.TipoUscita == TIPO_USCITA.BISTABILE || o.IngressoReazione > 0)
                                 {
                                     cell = row.Cells[7];
                                     SetP(cell.AddParagraph(o.CodiceSmsOff), false, ParagraphAlignment.Left, 8);
