@@ -404,7 +404,7 @@ public class DataProgramming
 				buffer[1456+45*i+8*j+13]=(byte)this.ProgrammatoreOrario[i].Programma[j].AzioneProgramma;
 				// Action 0 has no parameter, actions 1-4 store a one-based command as zero-based,
 				// and actions 5 and up store 32 user-code flags as four bitmask bytes.
-				if((int)this.ProgrammatoreOrario[i].Programma[j].AzioneProgramma==0)
+				if(this.ProgrammatoreOrario[i].Programma[j].AzioneProgramma==AZIONE_PROGRAMMA.NESSUNA)
 				{
 					buffer[1456+45*i+8*j+14]=0x00;
 					buffer[1456+45*i+8*j+15]=0x00;
@@ -413,7 +413,7 @@ public class DataProgramming
 					buffer[1456+45*i+8*j+18]=0x00;
 				}
 				else
-					if((int)this.ProgrammatoreOrario[i].Programma[j].AzioneProgramma<5)
+					if(this.ProgrammatoreOrario[i].Programma[j].AzioneProgramma<AZIONE_PROGRAMMA.ABITITA_CODICE)
 					{
 						buffer[1456+45*i+8*j+14]=(byte)(this.ProgrammatoreOrario[i].Programma[j].Comando-1);
 						buffer[1456+45*i+8*j+15]=0x00;
@@ -625,8 +625,8 @@ public class DataProgramming
 		{
 			// The DurataImpulso and Evento bytes are taken as they are, with no range check.
 			this.Outputs[i].IngressoReazione= buffer[928+43*i] & 0x1F;
-			this.Outputs[i].StatoRiposo=(STATO_RIPOSO)(((buffer[928+43*i]&0x20)>0)?1:0);
-			this.Outputs[i].TipoUscita=(TIPO_USCITA)(((buffer[928+43*i]&0X40)>0)?1:0);
+			this.Outputs[i].StatoRiposo=((buffer[928+43*i]&0x20)>0)?STATO_RIPOSO.ON:STATO_RIPOSO.OFF;
+			this.Outputs[i].TipoUscita=((buffer[928+43*i]&0X40)>0)?TIPO_USCITA.IMPULSIVA:TIPO_USCITA.BISTABILE;
 			this.Outputs[i].FunzioneClip=((buffer[928+43*i]&0x80)>0);
 			this.Outputs[i].DurataImpulso=buffer[928+43*i+1];
 			this.Outputs[i].Evento=(EVENTO_USCITA)buffer[928+43*i+2];
@@ -675,7 +675,7 @@ public class DataProgramming
 		cp.RitardoChiamata=(int)(buffer[1016]);
 		this.ParametriChiamata=cp;
 
-		this.CifreCodice=(CIFRE_CODICE)(((buffer[1017]&0x01)>0)?1:0);
+		this.CifreCodice=((buffer[1017]&0x01)>0)?CIFRE_CODICE.SEI:CIFRE_CODICE.QUATTRO;
 		this.IngressoBlocco=(((buffer[1017]&0x02)>0));
 		this.Antirapina=(int)(buffer[1017] & 0x1C)>>2;
 		this.Soccorso=(int)(buffer[1017] & 0xE0)>>5;
@@ -831,13 +831,13 @@ public class DataProgramming
 					this.ProgrammatoreOrario[i].Programma[j].Orario=new DateTime(2000,1,1,buffer[1456+45*i+8*j+11],buffer[1456+45*i+8*j+12],0);
 				}
 				this.ProgrammatoreOrario[i].Programma[j].AzioneProgramma=(AZIONE_PROGRAMMA)(buffer[1456+45*i+8*j+13]);
-				if((int)this.ProgrammatoreOrario[i].Programma[j].AzioneProgramma==0)
+				if(this.ProgrammatoreOrario[i].Programma[j].AzioneProgramma==AZIONE_PROGRAMMA.NESSUNA)
 				{
 					this.ProgrammatoreOrario[i].Programma[j].Comando=0;
 					for(int z=0;z<this.ProgrammatoreOrario[i].Programma[j].Codici.Length;z++) this.ProgrammatoreOrario[i].Programma[j].Codici[z]=false;
 				}
 				else
-					if((int)this.ProgrammatoreOrario[i].Programma[j].AzioneProgramma<5)
+					if(this.ProgrammatoreOrario[i].Programma[j].AzioneProgramma<AZIONE_PROGRAMMA.ABITITA_CODICE)
 					{
 						// The stored command is zero-based, so it gets 1 added back; Serialize
 						// subtracts 1.

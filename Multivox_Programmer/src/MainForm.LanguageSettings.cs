@@ -430,15 +430,15 @@ namespace Multivox_Programmer
                 // and any box beyond index 8 keeps its previous text.
                 if (i < 4)
                     CheckBoxSms[i].Text = GetLabel(string.Format("LblNinp{0}", i + 1));
-                else if (i == 4)
+                else if (i == (int)CHECK_SMS_ASSOCIATION.LB)
                     CheckBoxSms[i].Text = GetLabel("LblNinpLb");
-                else if (i == 5)
+                else if (i == (int)CHECK_SMS_ASSOCIATION.LC)
                     CheckBoxSms[i].Text = GetLabel("LblNinpLc");
-                else if (i == 6)
+                else if (i == (int)CHECK_SMS_ASSOCIATION.SE)
                     CheckBoxSms[i].Text = GetLabel("LblNinpSe");
-                else if (i == 7)
+                else if (i == (int)CHECK_SMS_ASSOCIATION.TS)
                     CheckBoxSms[i].Text = GetLabel("LblNinpTs");
-                else if (i == 8)
+                else if (i == (int)CHECK_SMS_ASSOCIATION.AJ)
                     CheckBoxSms[i].Text = GetLabel("LblNinpAJ");
             }
 

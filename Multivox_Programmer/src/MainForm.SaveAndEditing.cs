@@ -732,8 +732,8 @@ namespace Multivox_Programmer
             {
                 {
                     // Indexes 1 and 2 show the command panel. Every other event index hides it.
-                    if (senderComboBox.SelectedIndex == 1 ||  //comando con utenti non attivi
-                        senderComboBox.SelectedIndex == 2)  //comando con utenti non attivi
+                    if (senderComboBox.SelectedIndex == (int)EVENTO_USCITA.TELECOMANDO ||  //comando con utenti non attivi
+                        senderComboBox.SelectedIndex == (int)EVENTO_USCITA.INSERIMENTO)  //comando con utenti non attivi
                         TableLayoutComandi.Visible = true;
                     else
                         TableLayoutComandi.Visible = false;

@@ -361,7 +361,7 @@ namespace Multivox_Programmer
         /// </summary>
         private void SetFieldDurataUscita()
         {
-            bool impulsiva = (ComboBoxTipoUscita.SelectedIndex == 1);
+            bool impulsiva = (ComboBoxTipoUscita.SelectedIndex == (int)TIPO_USCITA.IMPULSIVA);
             UpDownDurataUscita.Enabled = impulsiva;
             LabelDurataUscita.Enabled = impulsiva;
         }
@@ -371,7 +371,7 @@ namespace Multivox_Programmer
         /// </summary>
         private void SetFieldsSmsCommand()
         {
-            bool off = !(ComboBoxIngressoReazione.SelectedIndex == 0 && ComboBoxTipoUscita.SelectedIndex == 1);
+            bool off = !(ComboBoxIngressoReazione.SelectedIndex == 0 && ComboBoxTipoUscita.SelectedIndex == (int)TIPO_USCITA.IMPULSIVA);
             LabelSmsOn.Enabled = true;
             LabelComandoOn.Enabled = true;
             TextBoxSmsOn.Enabled = true;

@@ -673,7 +673,7 @@ namespace Multivox_Programmer {
                                     if ((attr = xmlr.GetAttribute("val")) != null) {
                                         // "0" maps to the first CIFRE_CODICE value and any other
                                         // value to the second.
-                                        dp.CifreCodice = (CIFRE_CODICE)(attr.Equals("0") ? 0 : 1); 
+                                        dp.CifreCodice = attr.Equals("0") ? CIFRE_CODICE.QUATTRO : CIFRE_CODICE.SEI; 
                                     }
                                     break;
 							}
