@@ -159,7 +159,7 @@ namespace Multivox_Programmer
 			}
 			writer.WriteEndElement();
 
-            /* in version 3.5 (ref design 3.2.3.8.2) */
+            /* in version 3.5 */
 
             // gsm-line
             writer.WriteStartElement("gsm-line");
@@ -527,7 +527,7 @@ namespace Multivox_Programmer
 			// fine programming-data
 			writer.WriteEndElement();
 
-			/* in version 5 (ref design 3.2.3.6.1) */
+			/* in version 5 */
 
             writer.WriteStartElement("txt-tts");
             writer.WriteStartElement("inp-1");
