@@ -46,8 +46,8 @@ namespace ProgramCombi {
                     ArrayList helpers = this.m_aEventSinkHelpers;
                     this.m_ConnectionPoint = null;
                     this.m_aEventSinkHelpers = null;
-                    foreach (__clsPanel_SinkHelper nativeObject in helpers) {
-                        connectionPoint.Unadvise(nativeObject.m_dwCookie);
+                    foreach (__clsPanel_SinkHelper helper in helpers) {
+                        connectionPoint.Unadvise(helper.m_dwCookie);
                     }
                     Marshal.ReleaseComObject(connectionPoint);
                 }
