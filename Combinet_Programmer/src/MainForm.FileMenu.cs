@@ -287,11 +287,15 @@ namespace Combinet_Programmer
                         XmlTextReader xmlr = new XmlTextReader(file);
                         xmlr.XmlResolver = null;
                         xmlr.WhitespaceHandling = WhitespaceHandling.None;
-                        xmlr.MoveToContent();
-                        if (xmlr.Name.Equals("programming-file"))
+                        try
                         {
-                            if ((description = xmlr.GetAttribute("name")) == null) description = "";
+                            xmlr.MoveToContent();
+                            if (xmlr.Name.Equals("programming-file"))
+                            {
+                                if ((description = xmlr.GetAttribute("name")) == null) description = "";
+                            }
                         }
+                        catch (XmlException) { }
                         string file_string = string.Format("{0}\t     -\t     {1}", id, description);
                         List.Add(file_string);
                         xmlr.Close();
@@ -577,9 +581,9 @@ namespace Combinet_Programmer
             XmlTextReader xmltextr = new XmlTextReader(filename);
             xmltextr.XmlResolver = null;
             xmltextr.WhitespaceHandling = WhitespaceHandling.None;
-            xmltextr.MoveToContent();
             try
             {
+                xmltextr.MoveToContent();
                 // Read declaration
                 xmltextr.ReadStartElement("programming-file");
                 // Read dev type

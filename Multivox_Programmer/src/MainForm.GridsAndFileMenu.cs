@@ -686,21 +686,25 @@ namespace Multivox_Programmer
 					label = "";
 					
 					// Only the root element is read. The customer name comes from its "name"
-					// attribute, and stays empty when the root is not "programming-file" or has no
-					// name.
+					// attribute, and stays empty when the file isn't XML, the root is not
+					// "programming-file" or it has no name.
 					System.Xml.XmlTextReader reader = new System.Xml.XmlTextReader(file);
 					reader.WhitespaceHandling = System.Xml.WhitespaceHandling.None;
 					reader.XmlResolver = null;
 					
-					reader.MoveToContent();
+					try
+					{
+						reader.MoveToContent();
 
-					if (reader.Name.Equals("programming-file") == true)
-					{	
-						if ((label = reader.GetAttribute("name")) == null)
-						{
-							label = "";
+						if (reader.Name.Equals("programming-file") == true)
+						{	
+							if ((label = reader.GetAttribute("name")) == null)
+							{
+								label = "";
+							}
 						}
 					}
+					catch (System.Xml.XmlException) { }
 					
 					riga = string.Format("{0}\t     -\t     {1}", s, label);
 					al.Add(riga);

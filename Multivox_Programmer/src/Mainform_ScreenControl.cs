@@ -234,10 +234,10 @@ namespace Multivox_Programmer {
             // With no resolver, external entities and DTDs named in the file are not fetched.
             xmlr.XmlResolver = null;
             xmlr.WhitespaceHandling = System.Xml.WhitespaceHandling.None;
-            // Skips the declaration and comments so the next read starts at the root element.
-            xmlr.MoveToContent();
-
             try {
+
+                // Skips the declaration and comments so the next read starts at the root element.
+                xmlr.MoveToContent();
 
                 // The root must be "programming-file", then "name" and "version" in that order;
                 // any other order raises XmlException and the file is rejected.

@@ -77,13 +77,17 @@ namespace MultivoxTests
 				w.Done();
 				Assert.Contains( "Neri", File.ReadAllText( Path.Combine( w.Folder, "User", "000002.mvx" ) ) );
 
-				// A file whose data version isn't a number is reported as not valid.
+				// A file whose data version isn't a number, or an empty file, is listed and reported as not valid.
 				string neri = Path.Combine( w.Folder, "User", "000002.mvx" );
 				File.WriteAllText( neri, File.ReadAllText( neri ).Replace( "ver=\"", "ver=\"x" ) );
-				w.Expect( "OpenDialogForm", f => { ListBox files = Get<ListBox>( f, "ListFiles" ); files.SelectedIndex = files.FindString( "000002" ); Press( f, "ButtonOk" ); } );
-				w.Expect( "non valido", DialogResult.OK );
-				w.Click( "MnuOpen" );
-				w.Done();
+				File.WriteAllText( Path.Combine( w.Folder, "User", "000008.mvx" ), "" );
+				foreach ( string bad in new[] { "000008", "000002" } )
+				{
+					w.Expect( "OpenDialogForm", f => { ListBox files = Get<ListBox>( f, "ListFiles" ); files.SelectedIndex = files.FindString( bad ); Press( f, "ButtonOk" ); } );
+					w.Expect( "non valido", DialogResult.OK );
+					w.Click( "MnuOpen" );
+					w.Done();
+				}
 				Assert.Equal( "Neri", name.Text );
 
 				name.Text = "Gialli";
@@ -345,6 +349,7 @@ namespace MultivoxTests
 				Assert.Equal( "Burglary!", sms[0].Text );
 				Assert.Equal( 4, Get<NumericUpDown>( w.Form, "UpDownNumeroChiamate" ).Value );
 				Assert.True( Get<MenuStrip>( w.Form, "MnuMain" ).Enabled );
+
 			}
 		}
 
