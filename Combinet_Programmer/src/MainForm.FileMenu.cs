@@ -359,7 +359,7 @@ namespace Combinet_Programmer
         }
         /// <summary>
         /// Starts an unsaved copy of the current file with a fresh id and blank contact data. All
-        /// programming data is kept. Only a file that has already been saved can be duplicated.
+        /// programming data on screen is kept, unsaved edits included. Only a file that has already been saved can be duplicated.
         /// </summary>
         private void PerformDuplicate()
         {
@@ -370,6 +370,7 @@ namespace Combinet_Programmer
                 this.Text = string.Format("{0} - [ {1} ]", this.GetLabel("LblCaption"), this.MnuNew.Text);
                 int id = GetFirstFreeId();
                 TextBoxId.Text = string.Format("{0:d6}", id);
+                dp = GetDataProgramming();
                 dp.Titolo = "";
                 dp.Nome = "";
                 dp.Indirizzo = "";

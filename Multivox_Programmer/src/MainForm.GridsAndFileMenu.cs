@@ -794,7 +794,8 @@ namespace Multivox_Programmer
 				this.TextBoxId.Text = string.Format("{0:d6}", newId);
 				
 				// Only customer details are cleared. All device programming stays, so the copy
-				// starts from the same setup.
+				// starts from the same setup, unsaved edits included.
+				this.dp = this.GetDataProgramming();
 				this.dp.Titolo = "";
 				this.dp.Nome = "";
 				this.dp.Indirizzo = "";

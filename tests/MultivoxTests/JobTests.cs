@@ -65,11 +65,15 @@ namespace MultivoxTests
 				Assert.Equal( "Rossi", name.Text );
 				Assert.Equal( "GSM dialler programmer - [ 000001 ]", w.Form.Text );
 
+				// The copy keeps the programming on screen, unsaved edits included.
+				TextBox[] sms = Get<TextBox[]>( w.Form, "TextBoxMessaggio" );
+				sms[0].Text = "Burglary";
 				w.Expect( "copy of the programming", DialogResult.Yes );
 				w.Click( "MnuSaveAs" );
 				w.Done();
 				Assert.Equal( "", name.Text );
 				Assert.Equal( "000002", id.Text );
+				Assert.Equal( "Burglary", sms[0].Text );
 
 				name.Text = "Neri";
 				w.Expect( "Save the programming?", DialogResult.Yes );
