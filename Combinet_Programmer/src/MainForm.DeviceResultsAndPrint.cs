@@ -140,10 +140,11 @@ namespace Combinet_Programmer
 			}
 			else if (e.TypeResult == TYPE_RESULT.DeviceError)
 			{
-				// These status-label writes are not marshalled, unlike the other UI updates in
-				// this handler.
-				StatusLabelDevice.Text = "";
-				StatusLabelDevice.Visible = false;
+				Invoke(new DelegateVoidParameter(delegate
+				{
+					StatusLabelDevice.Text = "";
+					StatusLabelDevice.Visible = false;
+				}));
 				MessageBox.Show(GetLabel("MsgWarnDevice"), GetLabel("MsgWarning"));
 				if ((e.TypeEvent == TYPE_EVENT.ClkProgramming) || (e.TypeEvent == TYPE_EVENT.ClkReading))
 				{

@@ -197,8 +197,11 @@ namespace Multivox_Programmer
             }
             else if (e.TypeResult == TYPE_RESULT.DeviceError)
             {
-                StatusLabelDevice.Text = "";
-                StatusLabelDevice.Visible = false;
+                Invoke(new DelegateVoidParameter(delegate
+                {
+                    StatusLabelDevice.Text = "";
+                    StatusLabelDevice.Visible = false;
+                }));
                 MessageBox.Show(GetLabel("MsgWarnDevice"), GetLabel("MsgWarning"));
                 if ((e.TypeEvent == TYPE_EVENT.ClkProgramming) || (e.TypeEvent == TYPE_EVENT.ClkReading))
                 {
