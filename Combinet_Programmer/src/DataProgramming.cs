@@ -1178,7 +1178,7 @@ namespace Combinet_Programmer
 			}
 			return(true);
 		}
-        public void CopyTo(Output out_dest)
+        public void CopyTo(ref Output out_dest)
         {
             out_dest.Evento = Evento;
             out_dest.StatoRiposo = StatoRiposo;

@@ -484,7 +484,7 @@ namespace Multivox_Programmer
         }
 
         //copio tutti gli elementi di questa classe a "out_dest"
-        public void CopyTo(Output out_dest)
+        public void CopyTo(ref Output out_dest)
         {
             out_dest.Evento = this.Evento;
             out_dest.StatoRiposo = this.StatoRiposo;
