@@ -359,7 +359,8 @@ namespace Combinet_Programmer
         }
         /// <summary>
         /// Starts an unsaved copy of the current file with a fresh id and blank contact data. All
-        /// programming data on screen is kept, unsaved edits included. Only a file that has already been saved can be duplicated.
+        /// programming data on screen is kept, unsaved edits included. Only a file that has
+        /// already been saved can be duplicated.
         /// </summary>
         private void PerformDuplicate()
         {

@@ -353,7 +353,6 @@ namespace MultivoxTests
 				Assert.Equal( "Burglary!", sms[0].Text );
 				Assert.Equal( 4, Get<NumericUpDown>( w.Form, "UpDownNumeroChiamate" ).Value );
 				Assert.True( Get<MenuStrip>( w.Form, "MnuMain" ).Enabled );
-
 			}
 		}
 
